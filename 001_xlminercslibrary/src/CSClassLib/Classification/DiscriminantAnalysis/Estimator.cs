@@ -1,0 +1,207 @@
+namespace XLMiner.Classification.DiscriminantAnalysis {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class Estimator : IDisposable {
+  internal Estimator(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(Estimator obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~Estimator() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    System.GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          XLMinerNative.delete_XLMiner_Classification_DiscriminantAnalysis_Estimator(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public string Name {
+    set {
+      setName(Util.convert(value));
+    } 
+    get {
+      return getName().data();
+    } 
+  }
+
+  public bool Quadratic {
+    set {
+      setQuadratic(value);
+    } 
+    get {
+      return getQuadratic();
+    } 
+  }
+
+  public PriorProbMethodType PriorProbMethod {
+    set {
+      setPriorProbMethod(value);
+    } 
+    get {
+      return getPriorProbMethod();
+    } 
+  }
+
+  public class PriorProbType {
+    private readonly Estimator _estimator;
+
+    internal PriorProbType(Estimator estimator)
+    {
+      _estimator = estimator;
+    }
+
+    public double this[string label]
+    {
+      get
+      {
+        return _estimator.getPriorProb(Util.convert(label));
+      }
+      set
+      {
+        _estimator.setPriorProb(Util.convert(label), value);
+      }
+    }
+  }
+
+  public PriorProbType PriorProb {
+    get {
+      return new PriorProbType(this);
+    }
+  }
+
+  public override string ToString() {
+    return toString().data();
+  }
+
+  public Estimator() : this(XLMinerNative.new_XLMiner_Classification_DiscriminantAnalysis_Estimator__SWIG_0(), true) {
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public Estimator(Estimator estimator) : this(XLMinerNative.new_XLMiner_Classification_DiscriminantAnalysis_Estimator__SWIG_1(Estimator.getCPtr(estimator)), true) {
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public bool isValid() {
+    bool ret = XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_isValid__SWIG_1(swigCPtr);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool isValid(DataFrame inputData, DataFrameColumn targetColumn) {
+    bool ret = XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_isValid__SWIG_2(swigCPtr, DataFrame.getCPtr(inputData), DataFrameColumn.getCPtr(targetColumn));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void reset() {
+    XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_reset(swigCPtr);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public DataFrame toDataFrame() {
+    DataFrame ret = new DataFrame(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_toDataFrame(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void fromLorrolorString(WString lorrolorString) {
+    XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_fromLorrolorString(swigCPtr, WString.getCPtr(lorrolorString));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public WString toLorrolor() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_toLorrolor(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Model fit(DataFrame inputData, DataFrameColumn targetColumn) {
+    Model ret = new Model(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_fit__SWIG_1(swigCPtr, DataFrame.getCPtr(inputData), DataFrameColumn.getCPtr(targetColumn)), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public WString getName() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_getName(swigCPtr), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public PriorProbMethodType getPriorProbMethod() {
+    int ret = XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_getPriorProbMethod(swigCPtr);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return (PriorProbMethodType)ret;
+  }
+
+  public double getPriorProb(WString label) {
+    double ret = XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_getPriorProb(swigCPtr, WString.getCPtr(label));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setName(WString name) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_setName(swigCPtr, WString.getCPtr(name)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setPriorProbMethod(PriorProbMethodType value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_setPriorProbMethod(swigCPtr, (int)value), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setPriorProb(WString label, double value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_setPriorProb(swigCPtr, WString.getCPtr(label), value), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool getQuadratic() {
+    bool ret = XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_getQuadratic(swigCPtr);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setQuadratic(bool value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_setQuadratic(swigCPtr, value), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Model fit(DataFrame inputData, DataFrame targetColumn) {
+    Model ret = new Model(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_fit__SWIG_2(swigCPtr, DataFrame.getCPtr(inputData), DataFrame.getCPtr(targetColumn)), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  private WString toString() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Estimator_toString(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+}
+
+}

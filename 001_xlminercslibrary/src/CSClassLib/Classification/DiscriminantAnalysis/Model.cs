@@ -1,0 +1,244 @@
+namespace XLMiner.Classification.DiscriminantAnalysis {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class Model : IDisposable {
+  internal Model(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(Model obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~Model() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    System.GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          XLMinerNative.delete_XLMiner_Classification_DiscriminantAnalysis_Model(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public string Name {
+    set {
+      setName(Util.convert(value));
+    } 
+    get {
+      return getName().data();
+    } 
+  }
+
+  public string SuccessClass {
+    set {
+      setSuccessClass(Util.convert(value));
+    } 
+    get {
+      return getSuccessClass().data();
+    } 
+  }
+
+  public double SuccessProbability {
+    set {
+      setSuccessProbability(value);
+    } 
+    get {
+      return getSuccessProbability();
+    } 
+  }
+
+  public string toPMML() {
+    return iToPMML().data();
+  }
+
+  public void toPMML(string fileName) {
+    iToPMML(Util.convert(fileName));
+  }
+
+  public string toPMML(Scaler.Model scalerModel) {
+    return iToPMML(scalerModel).data();
+  }
+
+  public void toPMML(string fileName, Scaler.Model scalerModel) {
+    iToPMML(Util.convert(fileName), scalerModel);
+  }
+
+  public override string ToString() {
+    return toString().data();
+  }
+
+  public Model(Model model) : this(XLMinerNative.new_XLMiner_Classification_DiscriminantAnalysis_Model__SWIG_0(Model.getCPtr(model)), true) {
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public DataFrameVector toDataFrameVector() {
+    DataFrameVector ret = new DataFrameVector(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_toDataFrameVector(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  private WString iToPMML() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_iToPMML__SWIG_1(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  private WString iToPMML(Scaler.Model scaler) {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_iToPMML__SWIG_2(swigCPtr, Scaler.Model.getCPtr(scaler)), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public WString toLorrolor() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_toLorrolor(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public WString toJSON() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_toJSON__SWIG_1(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void fromLorrolorString(WString lorrolorString) {
+    XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_fromLorrolorString(swigCPtr, WString.getCPtr(lorrolorString));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public void validate() {
+    XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_validate(swigCPtr);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public DataFrame posteriorProbability(DataFrame data) {
+    DataFrame ret = new DataFrame(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_posteriorProbability(swigCPtr, DataFrame.getCPtr(data)), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public DataFrame priorProbability() {
+    DataFrame ret = new DataFrame(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_priorProbability(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public DataFrame getLinearDiscriminantFunctions() {
+    DataFrame ret = new DataFrame(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_getLinearDiscriminantFunctions(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public DataFrameVector getQuadraticDiscriminantFunctions() {
+    DataFrameVector ret = new DataFrameVector(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_getQuadraticDiscriminantFunctions(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public WString getName() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_getName(swigCPtr), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public WString getSuccessClass() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_getSuccessClass(swigCPtr), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public double getSuccessProbability() {
+    double ret = XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_getSuccessProbability(swigCPtr);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public WString getTargetColName() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_getTargetColName(swigCPtr), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public StringVector getColNames() {
+    StringVector ret = new StringVector(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_getColNames(swigCPtr), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public StringVector getIndexColNames() {
+    StringVector ret = new StringVector(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_getIndexColNames(swigCPtr), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Model setName(WString name) {
+    Model ret = new Model(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_setName(swigCPtr, WString.getCPtr(name)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Model setSuccessClass(WString value) {
+    Model ret = new Model(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_setSuccessClass(swigCPtr, WString.getCPtr(value)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Model setSuccessProbability(double value) {
+    Model ret = new Model(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_setSuccessProbability(swigCPtr, value), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public WString getModelName() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_getModelName(swigCPtr), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Model setModelName(WString name) {
+    Model ret = new Model(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_setModelName(swigCPtr, WString.getCPtr(name)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  private WString toString() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_toString(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  private void iToPMML(WString fileName) {
+    XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_iToPMML__SWIG_3(swigCPtr, WString.getCPtr(fileName));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  private void iToPMML(WString fileName, Scaler.Model model) {
+    XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_iToPMML__SWIG_4(swigCPtr, WString.getCPtr(fileName), Scaler.Model.getCPtr(model));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public DataFrame predict(DataFrame inputData) {
+    DataFrame ret = new DataFrame(XLMinerNative.XLMiner_Classification_DiscriminantAnalysis_Model_predict(swigCPtr, DataFrame.getCPtr(inputData)), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+}
+
+}

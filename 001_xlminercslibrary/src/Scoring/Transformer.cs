@@ -1,0 +1,140 @@
+namespace XLMiner.Scoring {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class Transformer : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal Transformer(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(Transformer obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~Transformer() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          XLMinerNative.delete_XLMiner_Scoring_Transformer(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public void fromPMMLString(string pmmlString) {
+    iFromPMMLString(XLMiner.Util.convert(pmmlString));
+  }
+
+  public void fromPMMLFile(string fileName) {
+    iFromPMMLFile(XLMiner.Util.convert(fileName));
+  }
+
+  public override string ToString() {
+    return toString().data();
+  }
+
+  public Transformer() : this(XLMinerNative.new_XLMiner_Scoring_Transformer__SWIG_0(), true) {
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public Transformer(Transformer transformer) : this(XLMinerNative.new_XLMiner_Scoring_Transformer__SWIG_1(Transformer.getCPtr(transformer)), true) {
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public DataFrameVector toDataFrameVector() {
+    DataFrameVector ret = new DataFrameVector(XLMinerNative.XLMiner_Scoring_Transformer_toDataFrameVector(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public WString getName() {
+    WString ret = new WString(XLMinerNative.XLMiner_Scoring_Transformer_getName(swigCPtr), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Transformer setName(WString name) {
+    Transformer ret = new Transformer(XLMinerNative.XLMiner_Scoring_Transformer_setName(swigCPtr, WString.getCPtr(name)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public WString getModelName() {
+    WString ret = new WString(XLMinerNative.XLMiner_Scoring_Transformer_getModelName(swigCPtr), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Transformer setModelName(WString name) {
+    Transformer ret = new Transformer(XLMinerNative.XLMiner_Scoring_Transformer_setModelName(swigCPtr, WString.getCPtr(name)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public StringVector getColNames() {
+    StringVector ret = new StringVector(XLMinerNative.XLMiner_Scoring_Transformer_getColNames(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public StringVector getIndexColNames() {
+    StringVector ret = new StringVector(XLMinerNative.XLMiner_Scoring_Transformer_getIndexColNames(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void fromLorrolorString(WString lorrolorString) {
+    XLMinerNative.XLMiner_Scoring_Transformer_fromLorrolorString(swigCPtr, WString.getCPtr(lorrolorString));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public WString toLorrolor() {
+    WString ret = new WString(XLMinerNative.XLMiner_Scoring_Transformer_toLorrolor(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  private void iFromPMMLString(WString pmmlString) {
+    XLMinerNative.XLMiner_Scoring_Transformer_iFromPMMLString(swigCPtr, WString.getCPtr(pmmlString));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public void fromJSONString(WString jsonString) {
+    XLMinerNative.XLMiner_Scoring_Transformer_fromJSONString(swigCPtr, WString.getCPtr(jsonString));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public DataFrame transform(DataFrame inputData) {
+    DataFrame ret = new DataFrame(XLMinerNative.XLMiner_Scoring_Transformer_transform(swigCPtr, DataFrame.getCPtr(inputData)), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  private void iFromPMMLFile(WString fileName) {
+    XLMinerNative.XLMiner_Scoring_Transformer_iFromPMMLFile(swigCPtr, WString.getCPtr(fileName));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  private WString toString() {
+    WString ret = new WString(XLMinerNative.XLMiner_Scoring_Transformer_toString(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+}
+}

@@ -1,0 +1,204 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace XLMiner.Classification.Bagging {
+
+public class Estimator : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal Estimator(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(Estimator obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~Estimator() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          XLMinerNative.delete_XLMiner_Classification_Bagging_Estimator(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public string Name {
+    get {
+      return getName().data();
+    }
+    set {
+      setName(Util.convert(value));
+    }
+  }
+
+  public int NumWeakLearners {
+    get {
+      return getNumWeakLearners();
+    }
+    set {
+      setNumWeakLearners(value);
+    }
+  }
+
+  public int BootstrapSeed {
+    get {
+      return getBootstrapSeed();
+    }
+    set {
+      setBootstrapSeed(value);
+    }
+  }
+
+  public override string ToString() {
+    return toString().data();
+  }
+
+  public Estimator() : this(XLMinerNative.new_XLMiner_Classification_Bagging_Estimator__SWIG_0(), true) {
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public Estimator(Estimator estimator) : this(XLMinerNative.new_XLMiner_Classification_Bagging_Estimator__SWIG_1(Estimator.getCPtr(estimator)), true) {
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public bool isValid() {
+    bool ret = XLMinerNative.XLMiner_Classification_Bagging_Estimator_isValid__SWIG_0(swigCPtr);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public bool isValid(DataFrame inputData, DataFrameColumn targetColumn) {
+    bool ret = XLMinerNative.XLMiner_Classification_Bagging_Estimator_isValid__SWIG_1(swigCPtr, DataFrame.getCPtr(inputData), DataFrameColumn.getCPtr(targetColumn));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void reset() {
+    XLMinerNative.XLMiner_Classification_Bagging_Estimator_reset(swigCPtr);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  private WString toString() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_Bagging_Estimator_toString(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public DataFrame toDataFrame() {
+    DataFrame ret = new DataFrame(XLMinerNative.XLMiner_Classification_Bagging_Estimator_toDataFrame(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public void fromLorrolorString(WString lorrolorString) {
+    XLMinerNative.XLMiner_Classification_Bagging_Estimator_fromLorrolorString(swigCPtr, WString.getCPtr(lorrolorString));
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+  }
+
+  public WString toLorrolor() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_Bagging_Estimator_toLorrolor(swigCPtr), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Model fit(DataFrame inputData, DataFrameColumn targetColumn) {
+    Model ret = new Model(XLMinerNative.XLMiner_Classification_Bagging_Estimator_fit__SWIG_1(swigCPtr, DataFrame.getCPtr(inputData), DataFrameColumn.getCPtr(targetColumn)), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public WString getName() {
+    WString ret = new WString(XLMinerNative.XLMiner_Classification_Bagging_Estimator_getName(swigCPtr), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public int getNumWeakLearners() {
+    int ret = XLMinerNative.XLMiner_Classification_Bagging_Estimator_getNumWeakLearners(swigCPtr);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public int getBootstrapSeed() {
+    int ret = XLMinerNative.XLMiner_Classification_Bagging_Estimator_getBootstrapSeed(swigCPtr);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setName(WString name) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_Bagging_Estimator_setName(swigCPtr, WString.getCPtr(name)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setNumWeakLearners(int value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_Bagging_Estimator_setNumWeakLearners(swigCPtr, value), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setBaseEstimator(Classification.DecisionTree.Estimator value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_Bagging_Estimator_setBaseEstimator__SWIG_0(swigCPtr, Classification.DecisionTree.Estimator.getCPtr(value)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setBaseEstimator(Classification.DiscriminantAnalysis.Estimator value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_Bagging_Estimator_setBaseEstimator__SWIG_1(swigCPtr, Classification.DiscriminantAnalysis.Estimator.getCPtr(value)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setBaseEstimator(Classification.LogisticModel.Estimator value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_Bagging_Estimator_setBaseEstimator__SWIG_2(swigCPtr, Classification.LogisticModel.Estimator.getCPtr(value)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setBaseEstimator(Classification.KNearestNeighbors.Estimator value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_Bagging_Estimator_setBaseEstimator__SWIG_3(swigCPtr, Classification.KNearestNeighbors.Estimator.getCPtr(value)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setBaseEstimator(Classification.NaiveBayes.Estimator value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_Bagging_Estimator_setBaseEstimator__SWIG_4(swigCPtr, Classification.NaiveBayes.Estimator.getCPtr(value)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setBaseEstimator(Classification.NeuralNetwork.Estimator value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_Bagging_Estimator_setBaseEstimator__SWIG_5(swigCPtr, Classification.NeuralNetwork.Estimator.getCPtr(value)), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Estimator setBootstrapSeed(int value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Classification_Bagging_Estimator_setBootstrapSeed(swigCPtr, value), false);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public Model fit(DataFrame inputData, DataFrame targetColumn) {
+    Model ret = new Model(XLMinerNative.XLMiner_Classification_Bagging_Estimator_fit__SWIG_2(swigCPtr, DataFrame.getCPtr(inputData), DataFrame.getCPtr(targetColumn)), true);
+    if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
+    return ret;
+  }
+}
+
+}

@@ -1,0 +1,5 @@
+public enum ResponseFormatType {
+  WORKFLOW = 1,
+  STANDALONE = 2,
+  XML = 3
+}

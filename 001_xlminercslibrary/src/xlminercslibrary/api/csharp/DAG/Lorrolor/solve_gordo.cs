@@ -1,0 +1,4 @@
+public enum ModelStorageType {
+  PMML = 1,
+  JSON = 2
+}

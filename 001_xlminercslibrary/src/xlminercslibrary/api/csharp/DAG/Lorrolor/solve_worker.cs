@@ -1,0 +1,4 @@
+public enum ModelSourceType {
+  FILE = 1,
+  STRING = 2
+}

@@ -1,0 +1,7 @@
+namespace XLMiner {
+public enum PriorProbMethodType {
+  EMPIRICAL = 1,
+  UNIFORM = 2,
+  MANUAL = 3
+}
+}

@@ -1,0 +1,6 @@
+namespace XLMiner {
+public enum Ordering {
+  SMALLEST = 1,
+  LARGEST = 0,
+}
+}

@@ -1,0 +1,6 @@
+namespace XLMiner {
+public enum PermutationType {
+  FORWARD = 1,
+  BACKWARD = 2
+}
+}

@@ -1,0 +1,14 @@
+namespace XLMiner {
+public enum LearnerType {
+  UNKNOWN = 0,
+  LINEAR_MODEL = 1,
+  DECISION_TREE = 2,
+  NEAREST_NEIGHBORS = 3,
+  NEURAL_NETWORK = 4,
+  DISCRIMINANT_ANALYSIS = 5,
+  NAIVE_BAYES = 6,
+  BAGGING = 7,
+  BOOSTING = 8,
+  RANDOM_TREES = 9
+}
+}

@@ -1,0 +1,6 @@
+namespace XLMiner {
+public enum NormType {
+  L1 = 1,
+  L2 = 2
+}
+}

@@ -1,0 +1,6 @@
+namespace XLMiner {
+public enum MatrixMethodType {
+  COVARIANCE = 1,
+  CORRELATION = 2
+}
+}

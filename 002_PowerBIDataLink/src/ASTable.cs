@@ -1,0 +1,9 @@
+namespace PowerBIDataLink
+{
+    class ASTable
+    {
+        public ASTable()
+        {
+        }
+    }
+}

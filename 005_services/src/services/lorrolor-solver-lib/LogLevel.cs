@@ -1,0 +1,9 @@
+namespace Lorrolor.Solver.Lib;
+
+public enum LogLevel
+{
+    Debug,
+    Info,
+    Warning,
+    Error
+}

@@ -1,0 +1,8 @@
+namespace Lorrolor.Solver.Lib;
+
+public enum Mode
+{
+    JsonRpcServer,
+    ExecutePbiModel,
+    ExecuteExcelModel
+}

@@ -1,0 +1,12 @@
+namespace Lorrolor.Solver.Lib;
+
+public enum ModelKind
+{
+    Fitted,
+    Lorrolor,
+    Excel,
+    Sip,
+    Unknown,
+    Lp,
+    Mps
+}

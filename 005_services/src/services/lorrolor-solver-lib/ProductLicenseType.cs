@@ -1,0 +1,9 @@
+namespace Lorrolor.Solver.Lib;
+
+public enum ProductLicenseType
+{
+    None,
+    Trial,
+    Pro,
+    Platform
+}

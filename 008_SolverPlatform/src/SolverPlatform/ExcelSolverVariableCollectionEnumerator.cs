@@ -1,0 +1,48 @@
+namespace SolverPlatform
+{
+	using System;
+	using System.Collections;
+	using System.Security.Permissions;
+	
+	
+	/// <summary>
+	/// Implements the enumerator for the variable collection of ExcelSolverVariable objects.
+	/// </summary>
+	public sealed class ExcelSolverVariableCollectionEnumerator : IEnumerator
+	{
+		internal ExcelSolverVariableCollectionEnumerator(ExcelSolverVariableCollection pCollection)
+		{
+			m_pCollection = pCollection;
+			m_nIndex = -1;
+		}
+
+		public object Current
+		{
+			get
+			{
+				Object pRetVal = m_pCollection[m_nIndex];
+
+				GC.KeepAlive(this);	//	since m_pCollection might be other object.
+				return pRetVal;
+			}
+		}
+
+		public void Reset()
+		{
+			m_nIndex = -1;
+		}
+
+		public bool MoveNext()
+		{
+			m_nIndex++;
+
+			bool bRetVal = (m_nIndex < m_pCollection.Count) ? true : false;
+
+			GC.KeepAlive(this);
+			return bRetVal;
+		}
+		
+		private ExcelSolverVariableCollection m_pCollection;
+		private int m_nIndex;
+	}
+}

@@ -1,0 +1,8 @@
+namespace vc.cppcli.modopts;
+
+internal class ThisPointer
+{
+	public ThisPointer()
+	{
+	}
+}
