@@ -43,6 +43,19 @@ namespace SolverPlatform
         {
             m_nIndex = -1;
         }
+        public unsafe object
+        Current
+        {
+            get { return m_pBuffer[m_nIndex]; }
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool
+        MoveNext()
+        {
+            int c = m_nIndex + 1;
+            m_nIndex = c;
+            return c < m_nCount;
+        }
 
         private unsafe void Destruct(
             [MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -103,6 +116,11 @@ namespace SolverPlatform
         Reset()
         {
             m_nIndex = -1;
+        }
+        public unsafe object
+        Current
+        {
+            get { return m_pBuffer[m_nIndex]; }
         }
         [return: MarshalAs(UnmanagedType.U1)]
         public bool
@@ -173,6 +191,11 @@ namespace SolverPlatform
         {
             m_nIndex = -1;
         }
+        public unsafe object
+        Current
+        {
+            get { return (Integer_Type)m_pBuffer[m_nIndex]; }
+        }
         [return: MarshalAs(UnmanagedType.U1)]
         public bool
         MoveNext()
@@ -241,6 +264,11 @@ namespace SolverPlatform
         Reset()
         {
             m_nIndex = -1;
+        }
+        public unsafe object
+        Current
+        {
+            get { return (Cone_Type)m_pBuffer[m_nIndex]; }
         }
         [return: MarshalAs(UnmanagedType.U1)]
         public bool
@@ -311,6 +339,11 @@ namespace SolverPlatform
         {
             m_nIndex = -1;
         }
+        public unsafe object
+        Current
+        {
+            get { return (Distribution_Type)m_pBuffer[m_nIndex]; }
+        }
         [return: MarshalAs(UnmanagedType.U1)]
         public bool
         MoveNext()
@@ -380,6 +413,11 @@ namespace SolverPlatform
         {
             m_nIndex = -1;
         }
+        public unsafe object
+        Current
+        {
+            get { return (IIS_Status)m_pBuffer[m_nIndex]; }
+        }
         [return: MarshalAs(UnmanagedType.U1)]
         public bool
         MoveNext()
@@ -428,6 +466,7 @@ namespace SolverPlatform
             IInterfaceStringBuffer* pBuffer)
         {
             m_pBuffer = pBuffer;
+            m_nIndex = -1;
         }
 
         unsafe void
@@ -442,6 +481,19 @@ namespace SolverPlatform
         Reset()
         {
             m_nIndex = -1;
+        }
+        public unsafe object
+        Current
+        {
+            get { return new string(Module1.StringBuffer_GetAt(m_pBuffer, m_nIndex)); }
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool
+        MoveNext()
+        {
+            int c = m_nIndex + 1;
+            m_nIndex = c;
+            return c < Module1.StringBuffer_GetCount(m_pBuffer);
         }
 
         private unsafe void Destruct(
@@ -501,6 +553,11 @@ namespace SolverPlatform
         Reset()
         {
             m_nIndex = -1;
+        }
+        public unsafe object
+        Current
+        {
+            get { return (DistParam_Type)m_pBuffer[m_nIndex]; }
         }
         [return: MarshalAs(UnmanagedType.U1)]
         public bool
@@ -574,6 +631,19 @@ namespace SolverPlatform
         Reset()
         {
             m_nIndex = -1;
+        }
+        public unsafe object
+        Current
+        {
+            get { return m_pBuffer[m_nIndex]; }
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool
+        MoveNext()
+        {
+            int c = m_nIndex + 1;
+            m_nIndex = c;
+            return c < m_nCount;
         }
         private unsafe void Destruct(
             [MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -52,15 +52,15 @@ internal partial class Module1
 	[SecurityCritical]
 	public static extern unsafe void* EncodePointer(void* _Ptr);
 
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport("SolverSDK.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void delete(void* p0);
 
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport("SolverSDK.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void FreeNative(void* p0);
 
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[DllImport("SolverSDK.dll")]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _cexit();
 
