@@ -191,7 +191,7 @@ public class PowerBIInstance
             using (Process p = Process.GetProcessById(pid))
             {
                 var pbi = new PROCESS_BASIC_INFORMATION();
-                int status = NtQueryInformationProcess(p.Handle, 0, ref pbi, Marshal.SizeOf(pbi), out _);
+                int status = NtQueryInformationProcess(OperatingSystem.IsWindows() ? p.Handle : p.Id, 0, ref pbi, Marshal.SizeOf(pbi), out _); // Linux has no process handle
                 if (status == 0)
                     return pbi.InheritedFromUniqueProcessId.ToInt32();
             }

@@ -16,6 +16,8 @@ using Lorrolor.PowerBI.Lib;
 
 namespace Lorrolor.VSCode.PowerBIBridge
 {
+    using PowerBI = Lorrolor.PowerBI.Lib.PowerBI; // the class, not the enclosing namespace Lorrolor.PowerBI
+
     public enum LogLevel
     {
         Debug,
@@ -165,7 +167,7 @@ namespace Lorrolor.VSCode.PowerBIBridge
             // UTF-16LE BOM
             if (bytes.Length >= 2 && bytes[0] == 0xFF && bytes[1] == 0xFE)
             {
-                var text = Encoding.Unicode.GetString(bytes).Trim();
+                var text = Encoding.Unicode.GetString(bytes, 2, bytes.Length - 2).Trim(); // past the BOM: Trim keeps U+FEFF
                 if (ushort.TryParse(text, out var port)) return port;
                 throw new Exception($"Invalid UTF-16 port file (with BOM): '{text}'");
             }
@@ -237,7 +239,7 @@ namespace Lorrolor.VSCode.PowerBIBridge
             using var proc = System.Diagnostics.Process.GetProcessById(pid);
             var pbi = new PROCESS_BASIC_INFORMATION();
 
-            int status = NtQueryInformationProcess(proc.Handle, 0, ref pbi,
+            int status = NtQueryInformationProcess(OperatingSystem.IsWindows() ? proc.Handle : proc.Id, 0, ref pbi, // Linux has no process handle
                 Marshal.SizeOf(pbi), out _);
 
             return (status == 0) ? pbi.InheritedFromUniqueProcessId.ToInt32() : -1;

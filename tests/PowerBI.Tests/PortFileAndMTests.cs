@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using Lorrolor.PowerBI.Lib;
+using Lorrolor.VSCode.PowerBIBridge;
+using Xunit;
+
+namespace PowerBI.Tests
+{
+    public class PortFileAndMTests
+    {
+        // 007's and 002's readers; null: the reader throws
+        [Theory]
+        [InlineData("utf-16-bom", "51234", 51234, 51234)]
+        [InlineData("utf-16", "51234\r\n", 51234, 51234)]
+        [InlineData("utf-8", " 51234\n", 51234, 51234)]
+        [InlineData("utf-8", "port", null, -1)]
+        [InlineData("utf-16", "70000", null, -1)]
+        [InlineData("utf-16-bom", "port", null, null)]
+        public void ReadPortFromFileReadsEachEncoding(string encoding, string text, int? bridgePort, int? dataLinkPort)
+        {
+            var file = Path.GetTempFileName();
+            var bytes = encoding == "utf-8" ? Encoding.UTF8.GetBytes(text) : Encoding.Unicode.GetBytes(text);
+            File.WriteAllBytes(file, encoding == "utf-16-bom" ? [0xFF, 0xFE, .. bytes] : bytes);
+            foreach (var (read, port) in new (Func<string, int>, int?)[] { (PowerBIProcedures.ReadPortFromFile, bridgePort), (PowerBIDataLink.PowerBI.ReadPortFromFile, dataLinkPort) })
+                if (port is int expected)
+                    Assert.Equal(expected, read(file));
+                else
+                    Assert.Throws<Exception>(() => read(file));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void MExpressionTypesEachColumnAndNumbersTheRows()
+        {
+            var m = MBuilder.GenerateMExpression(new SolverDataFrame
+            {
+                colNames = ["n", "x", "s", "b"],
+                colTypes = ["int", "double", "wstring", "bool"],
+                data = [[1, 2L], [1.5, "2.5"], ["a", 3], [true, "false"]]
+            });
+            Assert.Equal("""
+                let
+                    Json = "[[1,1,1.5,""a"",true],[2,2,2.5,""3"",false]]",
+                    Parsed = Json.Document(Json),
+                    Converted = Table.FromRows(Parsed, {"__rowid", "n", "x", "s", "b"}),
+                    Typed = Table.TransformColumnTypes(Converted, {{"__rowid", Int64.Type}, {"n", Int64.Type}, {"x", type number}, {"s", type text}, {"b", Logical.Type}})
+                in
+                    Typed
+
+                """.ReplaceLineEndings(), m.ReplaceLineEndings());
+        }
+    }
+}
