@@ -80,8 +80,8 @@ public class Estimator : IDisposable {
     return ret;
   }
 
-  public bool isValid(XLMiner.Factor.DataFrame inputData) {
-    bool ret = XLMinerNative.XLMiner_Factor_Estimator_isValid__SWIG_1(swigCPtr, XLMiner.Factor.DataFrame.getCPtr(inputData));
+  public bool isValid(XLMiner.DataFrame inputData) {
+    bool ret = XLMinerNative.XLMiner_Factor_Estimator_isValid__SWIG_1(swigCPtr, XLMiner.DataFrame.getCPtr(inputData));
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -91,31 +91,31 @@ public class Estimator : IDisposable {
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
   }
 
-  public void fromLorrolorString(XLMiner.Factor.WString lorrolorString) {
-    XLMinerNative.XLMiner_Factor_Estimator_fromLorrolorString(swigCPtr, XLMiner.Factor.WString.getCPtr(lorrolorString));
+  public void fromLorrolorString(XLMiner.WString lorrolorString) {
+    XLMinerNative.XLMiner_Factor_Estimator_fromLorrolorString(swigCPtr, XLMiner.WString.getCPtr(lorrolorString));
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
   }
 
   public WString toLorrolor() {
-    XLMiner.Factor.WString ret = new XLMiner.Factor.WString(XLMinerNative.XLMiner_Factor_Estimator_toLorrolor(swigCPtr), true);
+    XLMiner.WString ret = new XLMiner.WString(XLMinerNative.XLMiner_Factor_Estimator_toLorrolor(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.Factor.DataFrame toDataFrame() {
-    XLMiner.Factor.DataFrame ret = new XLMiner.Factor.DataFrame(XLMinerNative.XLMiner_Factor_Estimator_toDataFrame(swigCPtr), true);
+  public XLMiner.DataFrame toDataFrame() {
+    XLMiner.DataFrame ret = new XLMiner.DataFrame(XLMinerNative.XLMiner_Factor_Estimator_toDataFrame(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public Model fit(XLMiner.Factor.DataFrame input) {
-    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Estimator_fit__SWIG_1(swigCPtr, XLMiner.Factor.DataFrame.getCPtr(input)), true);
+  public Model fit(XLMiner.DataFrame input) {
+    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Estimator_fit__SWIG_1(swigCPtr, XLMiner.DataFrame.getCPtr(input)), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public Model fit(XLMiner.Factor.DataFrameColumn inputColumn) {
-    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Estimator_fit__SWIG_2(swigCPtr, XLMiner.Factor.DataFrameColumn.getCPtr(inputColumn)), true);
+  public Model fit(XLMiner.DataFrameColumn inputColumn) {
+    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Estimator_fit__SWIG_2(swigCPtr, XLMiner.DataFrameColumn.getCPtr(inputColumn)), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -132,14 +132,14 @@ public class Estimator : IDisposable {
     return ret;
   }
 
-  public int getBaseIndex(XLMiner.Factor.WString colName) {
-    int ret = XLMinerNative.XLMiner_Factor_Estimator_getBaseIndex(swigCPtr, XLMiner.Factor.WString.getCPtr(colName));
+  public int getBaseIndex(XLMiner.WString colName) {
+    int ret = XLMinerNative.XLMiner_Factor_Estimator_getBaseIndex(swigCPtr, XLMiner.WString.getCPtr(colName));
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public Estimator setBaseIndex(XLMiner.Factor.WString colName, int value) {
-    Estimator ret = new Estimator(XLMinerNative.XLMiner_Factor_Estimator_setBaseIndex(swigCPtr, XLMiner.Factor.WString.getCPtr(colName), value), false);
+  public Estimator setBaseIndex(XLMiner.WString colName, int value) {
+    Estimator ret = new Estimator(XLMinerNative.XLMiner_Factor_Estimator_setBaseIndex(swigCPtr, XLMiner.WString.getCPtr(colName), value), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -86,20 +86,20 @@ public class Model : IDisposable {
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
   }
 
-  public XLMiner.Factor.DataFrame transform(XLMiner.Factor.DataFrame input) {
-    XLMiner.Factor.DataFrame ret = new XLMiner.Factor.DataFrame(XLMinerNative.XLMiner_Factor_Model_transform__SWIG_1(swigCPtr, XLMiner.Factor.DataFrame.getCPtr(input)), true);
+  public XLMiner.DataFrame transform(XLMiner.DataFrame input) {
+    XLMiner.DataFrame ret = new XLMiner.DataFrame(XLMinerNative.XLMiner_Factor_Model_transform__SWIG_1(swigCPtr, XLMiner.DataFrame.getCPtr(input)), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public IntVector transform(DataFrameColumn inputColumn) {
-    XLMiner.Factor.IntVector ret = new XLMiner.Factor.IntVector(XLMinerNative.XLMiner_Factor_Model_transform__SWIG_2(swigCPtr, XLMiner.Factor.DataFrameColumn.getCPtr(inputColumn)), true);
+    XLMiner.IntVector ret = new XLMiner.IntVector(XLMinerNative.XLMiner_Factor_Model_transform__SWIG_2(swigCPtr, XLMiner.DataFrameColumn.getCPtr(inputColumn)), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public DataFrameVector count(DataFrame input) {
-        XLMiner.Factor.DataFrameVector ret = new DataFrameVector(XLMinerNative.XLMiner_Factor_Model_count__SWIG_0(swigCPtr, DataFrame.getCPtr(input)), true);
+        XLMiner.DataFrameVector ret = new DataFrameVector(XLMinerNative.XLMiner_Factor_Model_count__SWIG_0(swigCPtr, DataFrame.getCPtr(input)), true);
         if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
         return ret;
     }
@@ -111,91 +111,91 @@ public class Model : IDisposable {
     }
 
   public DataFrame reverseTransform(DataFrame factors) {
-    XLMiner.Factor.DataFrame ret = new XLMiner.Factor.DataFrame(XLMinerNative.XLMiner_Factor_Model_reverseTransform__SWIG_0(swigCPtr, XLMiner.Factor.DataFrame.getCPtr(factors)), true);
+    XLMiner.DataFrame ret = new XLMiner.DataFrame(XLMinerNative.XLMiner_Factor_Model_reverseTransform__SWIG_0(swigCPtr, XLMiner.DataFrame.getCPtr(factors)), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public StringVector reverseTransform(DataFrameColumn factors) {
-    XLMiner.Factor.StringVector ret = new XLMiner.Factor.StringVector(XLMinerNative.XLMiner_Factor_Model_reverseTransform__SWIG_1(swigCPtr, XLMiner.Factor.DataFrameColumn.getCPtr(factors)), true);
+    XLMiner.StringVector ret = new XLMiner.StringVector(XLMinerNative.XLMiner_Factor_Model_reverseTransform__SWIG_1(swigCPtr, XLMiner.DataFrameColumn.getCPtr(factors)), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public WString toJSON() {
-    XLMiner.Factor.WString ret = new XLMiner.Factor.WString(XLMinerNative.XLMiner_Factor_Model_toJSON__SWIG_1(swigCPtr), true);
+    XLMiner.WString ret = new XLMiner.WString(XLMinerNative.XLMiner_Factor_Model_toJSON__SWIG_1(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.Factor.DataFrameVector toDataFrameVector() {
-    XLMiner.Factor.DataFrameVector ret = new XLMiner.Factor.DataFrameVector(XLMinerNative.XLMiner_Factor_Model_toDataFrameVector(swigCPtr), true);
+  public XLMiner.DataFrameVector toDataFrameVector() {
+    XLMiner.DataFrameVector ret = new XLMiner.DataFrameVector(XLMinerNative.XLMiner_Factor_Model_toDataFrameVector(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.Factor.WString getName() {
-    XLMiner.Factor.WString ret = new XLMiner.Factor.WString(XLMinerNative.XLMiner_Factor_Model_getName(swigCPtr), false);
+  public XLMiner.WString getName() {
+    XLMiner.WString ret = new XLMiner.WString(XLMinerNative.XLMiner_Factor_Model_getName(swigCPtr), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public Model setName(XLMiner.Factor.WString name) {
-    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Model_setName(swigCPtr, XLMiner.Factor.WString.getCPtr(name)), false);
+  public Model setName(XLMiner.WString name) {
+    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Model_setName(swigCPtr, XLMiner.WString.getCPtr(name)), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.Factor.WString getModelName() {
-    XLMiner.Factor.WString ret = new XLMiner.Factor.WString(XLMinerNative.XLMiner_Factor_Model_getModelName(swigCPtr), false);
+  public XLMiner.WString getModelName() {
+    XLMiner.WString ret = new XLMiner.WString(XLMinerNative.XLMiner_Factor_Model_getModelName(swigCPtr), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public Model setModelName(XLMiner.Factor.WString name) {
-    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Model_setModelName(swigCPtr, XLMiner.Factor.WString.getCPtr(name)), false);
+  public Model setModelName(XLMiner.WString name) {
+    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Model_setModelName(swigCPtr, XLMiner.WString.getCPtr(name)), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public int getNumLevels(XLMiner.Factor.WString colName) {
-    int ret = XLMinerNative.XLMiner_Factor_Model_getNumLevels(swigCPtr, XLMiner.Factor.WString.getCPtr(colName));
+  public int getNumLevels(XLMiner.WString colName) {
+    int ret = XLMinerNative.XLMiner_Factor_Model_getNumLevels(swigCPtr, XLMiner.WString.getCPtr(colName));
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public StringVector getLevels(XLMiner.Factor.WString colName) {
-    XLMiner.Factor.StringVector ret = new XLMiner.Factor.StringVector(XLMinerNative.XLMiner_Factor_Model_getLevels(swigCPtr, XLMiner.Factor.WString.getCPtr(colName)), true);
+  public StringVector getLevels(XLMiner.WString colName) {
+    XLMiner.StringVector ret = new XLMiner.StringVector(XLMinerNative.XLMiner_Factor_Model_getLevels(swigCPtr, XLMiner.WString.getCPtr(colName)), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public Model setLevels(XLMiner.Factor.WString colName, XLMiner.Factor.StringVector value) {
-    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Model_setLevels(swigCPtr, XLMiner.Factor.WString.getCPtr(colName), XLMiner.Factor.StringVector.getCPtr(value)), false);
+  public Model setLevels(XLMiner.WString colName, XLMiner.StringVector value) {
+    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Model_setLevels(swigCPtr, XLMiner.WString.getCPtr(colName), XLMiner.StringVector.getCPtr(value)), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public int getBaseIndex(XLMiner.Factor.WString colName) {
-    int ret = XLMinerNative.XLMiner_Factor_Model_getBaseIndex(swigCPtr, XLMiner.Factor.WString.getCPtr(colName));
+  public int getBaseIndex(XLMiner.WString colName) {
+    int ret = XLMinerNative.XLMiner_Factor_Model_getBaseIndex(swigCPtr, XLMiner.WString.getCPtr(colName));
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public Model setBaseIndex(XLMiner.Factor.WString colName, int value) {
-    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Model_setBaseIndex(swigCPtr, XLMiner.Factor.WString.getCPtr(colName), value), false);
+  public Model setBaseIndex(XLMiner.WString colName, int value) {
+    XLMiner.Factor.Model ret = new XLMiner.Factor.Model(XLMinerNative.XLMiner_Factor_Model_setBaseIndex(swigCPtr, XLMiner.WString.getCPtr(colName), value), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.Factor.StringVector getColNames() {
-    XLMiner.Factor.StringVector ret = new XLMiner.Factor.StringVector(XLMinerNative.XLMiner_Factor_Model_getColNames(swigCPtr), true);
+  public XLMiner.StringVector getColNames() {
+    XLMiner.StringVector ret = new XLMiner.StringVector(XLMinerNative.XLMiner_Factor_Model_getColNames(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.Factor.StringVector getIndexColNames() {
-    XLMiner.Factor.StringVector ret = new XLMiner.Factor.StringVector(XLMinerNative.XLMiner_Factor_Model_getIndexColNames(swigCPtr), true);
+  public XLMiner.StringVector getIndexColNames() {
+    XLMiner.StringVector ret = new XLMiner.StringVector(XLMinerNative.XLMiner_Factor_Model_getIndexColNames(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }

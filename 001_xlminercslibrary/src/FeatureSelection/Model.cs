@@ -50,7 +50,7 @@ public class Model : IDisposable {
     } 
   }
 
-  public XLMiner.FeatureSelection.DataFrame Statistics {
+  public XLMiner.DataFrame Statistics {
     get {
       return getStatistics();
     } 
@@ -62,13 +62,13 @@ public class Model : IDisposable {
     } 
   }
 
-  public XLMiner.FeatureSelection.DataFrame CategoricalFeaturesInfo {
+  public XLMiner.DataFrame CategoricalFeaturesInfo {
     get {
       return getCategoricalFeaturesInfo();
     } 
   }
 
-  public XLMiner.FeatureSelection.DataFrame TopFeaturesInfo {
+  public XLMiner.DataFrame TopFeaturesInfo {
     get {
       return getTopFeaturesInfo();
     } 
@@ -102,20 +102,20 @@ public class Model : IDisposable {
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
   }
 
-  public XLMiner.FeatureSelection.DataFrame transform(XLMiner.FeatureSelection.DataFrame data) {
-    XLMiner.FeatureSelection.DataFrame ret = new XLMiner.FeatureSelection.DataFrame(XLMinerNative.XLMiner_FeatureSelection_Model_transform(swigCPtr, XLMiner.FeatureSelection.DataFrame.getCPtr(data)), true);
+  public XLMiner.DataFrame transform(XLMiner.DataFrame data) {
+    XLMiner.DataFrame ret = new XLMiner.DataFrame(XLMinerNative.XLMiner_FeatureSelection_Model_transform(swigCPtr, XLMiner.DataFrame.getCPtr(data)), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.FeatureSelection.DataFrame getStatistics() {
-    XLMiner.FeatureSelection.DataFrame ret = new XLMiner.FeatureSelection.DataFrame(XLMinerNative.XLMiner_FeatureSelection_Model_getStatistics(swigCPtr), true);
+  public XLMiner.DataFrame getStatistics() {
+    XLMiner.DataFrame ret = new XLMiner.DataFrame(XLMinerNative.XLMiner_FeatureSelection_Model_getStatistics(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.FeatureSelection.DataFrame getTopFeaturesInfo() {
-    XLMiner.FeatureSelection.DataFrame ret = new XLMiner.FeatureSelection.DataFrame(XLMinerNative.XLMiner_FeatureSelection_Model_getTopFeaturesInfo(swigCPtr), true);
+  public XLMiner.DataFrame getTopFeaturesInfo() {
+    XLMiner.DataFrame ret = new XLMiner.DataFrame(XLMinerNative.XLMiner_FeatureSelection_Model_getTopFeaturesInfo(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -136,31 +136,31 @@ public class Model : IDisposable {
     return toString().data();
   }
 
-  public XLMiner.FeatureSelection.DataFrameVector toDataFrameVector() {
-    XLMiner.FeatureSelection.DataFrameVector ret = new XLMiner.FeatureSelection.DataFrameVector(XLMinerNative.XLMiner_FeatureSelection_Model_toDataFrameVector(swigCPtr), true);
+  public XLMiner.DataFrameVector toDataFrameVector() {
+    XLMiner.DataFrameVector ret = new XLMiner.DataFrameVector(XLMinerNative.XLMiner_FeatureSelection_Model_toDataFrameVector(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public void fromLorrolorString(XLMiner.FeatureSelection.WString lorrolorString) {
-    XLMinerNative.XLMiner_FeatureSelection_Model_fromLorrolorString(swigCPtr, XLMiner.FeatureSelection.WString.getCPtr(lorrolorString));
+  public void fromLorrolorString(XLMiner.WString lorrolorString) {
+    XLMinerNative.XLMiner_FeatureSelection_Model_fromLorrolorString(swigCPtr, XLMiner.WString.getCPtr(lorrolorString));
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
   }
 
   public WString toLorrolor() {
-    XLMiner.FeatureSelection.WString ret = new XLMiner.FeatureSelection.WString(XLMinerNative.XLMiner_FeatureSelection_Model_toLorrolor(swigCPtr), true);
+    XLMiner.WString ret = new XLMiner.WString(XLMinerNative.XLMiner_FeatureSelection_Model_toLorrolor(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.FeatureSelection.WString getName() {
-    XLMiner.FeatureSelection.WString ret = new XLMiner.FeatureSelection.WString(XLMinerNative.XLMiner_FeatureSelection_Model_getName(swigCPtr), false);
+  public XLMiner.WString getName() {
+    XLMiner.WString ret = new XLMiner.WString(XLMinerNative.XLMiner_FeatureSelection_Model_getName(swigCPtr), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.FeatureSelection.Model setName(XLMiner.FeatureSelection.WString name) {
-    XLMiner.FeatureSelection.Model ret = new XLMiner.FeatureSelection.Model(XLMinerNative.XLMiner_FeatureSelection_Model_setName(swigCPtr, XLMiner.FeatureSelection.WString.getCPtr(name)), false);
+  public XLMiner.FeatureSelection.Model setName(XLMiner.WString name) {
+    XLMiner.FeatureSelection.Model ret = new XLMiner.FeatureSelection.Model(XLMinerNative.XLMiner_FeatureSelection_Model_setName(swigCPtr, XLMiner.WString.getCPtr(name)), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -189,44 +189,44 @@ public class Model : IDisposable {
     return ret;
   }
 
-  public XLMiner.FeatureSelection.IntVector getCategoricalFeaturesOffsets() {
-    XLMiner.FeatureSelection.IntVector ret = new XLMiner.FeatureSelection.IntVector(XLMinerNative.XLMiner_FeatureSelection_Model_getCategoricalFeaturesOffsets(swigCPtr), false);
+  public XLMiner.IntVector getCategoricalFeaturesOffsets() {
+    XLMiner.IntVector ret = new XLMiner.IntVector(XLMinerNative.XLMiner_FeatureSelection_Model_getCategoricalFeaturesOffsets(swigCPtr), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.FeatureSelection.StringVector getCategoricalFeaturesNames() {
-    XLMiner.FeatureSelection.StringVector ret = new XLMiner.FeatureSelection.StringVector(XLMinerNative.XLMiner_FeatureSelection_Model_getCategoricalFeaturesNames(swigCPtr), false);
+  public XLMiner.StringVector getCategoricalFeaturesNames() {
+    XLMiner.StringVector ret = new XLMiner.StringVector(XLMinerNative.XLMiner_FeatureSelection_Model_getCategoricalFeaturesNames(swigCPtr), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.FeatureSelection.DataFrame getCategoricalFeaturesInfo() {
-    XLMiner.FeatureSelection.DataFrame ret = new XLMiner.FeatureSelection.DataFrame(XLMinerNative.XLMiner_FeatureSelection_Model_getCategoricalFeaturesInfo(swigCPtr), true);
+  public XLMiner.DataFrame getCategoricalFeaturesInfo() {
+    XLMiner.DataFrame ret = new XLMiner.DataFrame(XLMinerNative.XLMiner_FeatureSelection_Model_getCategoricalFeaturesInfo(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.FeatureSelection.StringVector getColNames() {
-    XLMiner.FeatureSelection.StringVector ret = new XLMiner.FeatureSelection.StringVector(XLMinerNative.XLMiner_FeatureSelection_Model_getColNames(swigCPtr), true);
+  public XLMiner.StringVector getColNames() {
+    XLMiner.StringVector ret = new XLMiner.StringVector(XLMinerNative.XLMiner_FeatureSelection_Model_getColNames(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.FeatureSelection.StringVector getIndexColNames() {
-    XLMiner.FeatureSelection.StringVector ret = new XLMiner.FeatureSelection.StringVector(XLMinerNative.XLMiner_FeatureSelection_Model_getIndexColNames(swigCPtr), true);
+  public XLMiner.StringVector getIndexColNames() {
+    XLMiner.StringVector ret = new XLMiner.StringVector(XLMinerNative.XLMiner_FeatureSelection_Model_getIndexColNames(swigCPtr), true);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.FeatureSelection.WString getModelName() {
-    XLMiner.FeatureSelection.WString ret = new XLMiner.FeatureSelection.WString(XLMinerNative.XLMiner_FeatureSelection_Model_getModelName(swigCPtr), false);
+  public XLMiner.WString getModelName() {
+    XLMiner.WString ret = new XLMiner.WString(XLMinerNative.XLMiner_FeatureSelection_Model_getModelName(swigCPtr), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public XLMiner.FeatureSelection.Model setModelName(XLMiner.FeatureSelection.WString name) {
-    XLMiner.FeatureSelection.Model ret = new XLMiner.FeatureSelection.Model(XLMinerNative.XLMiner_FeatureSelection_Model_setModelName(swigCPtr, XLMiner.FeatureSelection.WString.getCPtr(name)), false);
+  public XLMiner.FeatureSelection.Model setModelName(XLMiner.WString name) {
+    XLMiner.FeatureSelection.Model ret = new XLMiner.FeatureSelection.Model(XLMinerNative.XLMiner_FeatureSelection_Model_setModelName(swigCPtr, XLMiner.WString.getCPtr(name)), false);
     if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -39,11 +39,11 @@ public class Classifier : IDisposable {
   }
 
   public void fromPMMLString(String pmmlString) {
-    iFromPMMLString(Util.convert(pmmlString));
+    iFromPMMLString(XLMiner.Util.convert(pmmlString));
   }
 
   public void fromPMMLFile(String fileName) {
-    iFromPMMLFile(Util.convert(fileName));
+    iFromPMMLFile(XLMiner.Util.convert(fileName));
   }
 
   public override string ToString() {

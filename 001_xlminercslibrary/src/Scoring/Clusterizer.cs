@@ -38,11 +38,11 @@ public class Clusterizer : IDisposable {
   }
 
   public void fromPMMLString(String pmmlString) {
-    iFromPMMLString(Util.convert(pmmlString));
+    iFromPMMLString(XLMiner.Util.convert(pmmlString));
   }
 
   public void fromPMMLFile(String fileName) {
-    iFromPMMLFile(Util.convert(fileName));
+    iFromPMMLFile(XLMiner.Util.convert(fileName));
   }
 
   public override string ToString() {

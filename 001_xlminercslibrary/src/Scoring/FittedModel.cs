@@ -64,13 +64,13 @@ public class FittedModel : IDisposable {
 
   public string[] featureNames {
     get{
-      return Util.convert(iFeatureNames);
+      return XLMiner.Util.convert(iFeatureNames);
     }
   }
 
   public string[] featureTypes {
     get{
-      return Util.convert(iFeatureTypes);
+      return XLMiner.Util.convert(iFeatureTypes);
     }
   }
 
@@ -81,7 +81,7 @@ public class FittedModel : IDisposable {
   }
 
   public void Parse(string model) {
-    iParse(Util.convert(model));
+    iParse(XLMiner.Util.convert(model));
   }
 
   public string ToJSON() {
@@ -89,11 +89,11 @@ public class FittedModel : IDisposable {
   }
 
   public string generateScoringModel(string modelName, string fittedModel, string dataType, string dataConnection) {
-    return iGenerateScoringModel(Util.convert(modelName), Util.convert(fittedModel), Util.convert(dataType), Util.convert(dataConnection)).data();
+    return iGenerateScoringModel(XLMiner.Util.convert(modelName), XLMiner.Util.convert(fittedModel), XLMiner.Util.convert(dataType), XLMiner.Util.convert(dataConnection)).data();
   }
 
   public string score(string fittedModel, string data, int numForecasts, bool header = false) {
-    return iScore(Util.convert(fittedModel), Util.convert(data), numForecasts, header).data();
+    return iScore(XLMiner.Util.convert(fittedModel), XLMiner.Util.convert(data), numForecasts, header).data();
   }
 
   public override string ToString() {

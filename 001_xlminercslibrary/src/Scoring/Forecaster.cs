@@ -39,16 +39,16 @@ public class Forecaster : IDisposable {
   }
 
   public void fromPMMLString(String pmmlString) {
-    iFromPMMLString(Util.convert(pmmlString));
+    iFromPMMLString(XLMiner.Util.convert(pmmlString));
   }
 
   public void fromPMMLFile(String fileName) {
-    iFromPMMLFile(Util.convert(fileName));
+    iFromPMMLFile(XLMiner.Util.convert(fileName));
   }
 
-  public DataFrame forecast(DataFrame inputData) { return forecast(inputData[Util.all, 0]);}
+  public DataFrame forecast(DataFrame inputData) { return forecast(inputData[XLMiner.Util.all, 0]);}
 
-  public DataFrame transform(DataFrame inputData) { return transform(inputData[Util.all, 0]);}
+  public DataFrame transform(DataFrame inputData) { return transform(inputData[XLMiner.Util.all, 0]);}
 
   public override string ToString() {
     return toString().data();

@@ -3,21 +3,12 @@ namespace XLMiner.Classification.NaiveBayes {
 using System;
 using System.Runtime.InteropServices;
 using XLMiner;
-using XLMiner.AutoML;
-using XLMiner.CCStrings;
 using XLMiner.Classification;
 using XLMiner.Classification.NeuralNetwork;
-using XLMiner.Classification.Partitioning;
-using XLMiner.Descriptive;
 using XLMiner.NeuralNetwork;
-using XLMiner.Partitioning;
-using XLMiner.PopUpGFitModels;
-using XLMiner.PopUpPartition;
-using XLMiner.QC;
-using XLMiner.RemoteModelConfig;
 using XLMiner.Scaler;
 using XLMiner.Scoring;
-using XLMiner.util;
+using Util = XLMiner.Util;
 
 public class Estimator : global::System.IDisposable {
   private HandleRef swigCPtr;

@@ -4,7 +4,6 @@ namespace XLMiner.Classification.LogisticModel
 
 	using global::System;
 	using global::System.Runtime.InteropServices;
-	using global::XLMiner.CS;
 
 	public class Estimator : global::System.IDisposable {
 		protected bool swigCMemOwn;
@@ -88,18 +87,18 @@ namespace XLMiner.Classification.LogisticModel
 		}
 
 		public DataFrame toDataFrame() {
-			global::XLMiner.CS.DataFrame ret = new global::XLMiner.CS.DataFrame(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_toDataFrame(swigCPtr), true);
+			global::XLMiner.DataFrame ret = new global::XLMiner.DataFrame(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_toDataFrame(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public void fromLorrolorString(global::XLMiner.CS.WString lorrolorString) {
-			XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_fromLorrolorString(swigCPtr, global::XLMiner.CS.WString.getCPtr(lorrolorString));
+		public void fromLorrolorString(global::XLMiner.WString lorrolorString) {
+			XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_fromLorrolorString(swigCPtr, global::XLMiner.WString.getCPtr(lorrolorString));
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 		}
 
-		public global::XLMiner.CS.WString toLorrolor() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_toLorrolor(swigCPtr), true);
+		public global::XLMiner.WString toLorrolor() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_toLorrolor(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
@@ -108,86 +107,86 @@ namespace XLMiner.Classification.LogisticModel
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public global::XLMiner.CS.WString getName() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getName(swigCPtr), false);
+		public global::XLMiner.WString getName() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getName(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.Classification.LogisticModel.Estimator setName(global::XLMiner.CS.WString name) {
-			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setName(swigCPtr, global::XLMiner.CS.WString.getCPtr(name)), false);
+		public global::XLMiner.Classification.LogisticModel.Estimator setName(global::XLMiner.WString name) {
+			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setName(swigCPtr, global::XLMiner.WString.getCPtr(name)), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public global::XLMiner.CS.Vector getWeights() {
-			global::XLMiner.CS.Vector ret = new global::XLMiner.CS.Vector(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getWeights(swigCPtr), false);
+		public global::XLMiner.Vector getWeights() {
+			global::XLMiner.Vector ret = new global::XLMiner.Vector(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getWeights(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.Classification.LogisticModel.Estimator setWeights(global::XLMiner.CS.Vector value) {
-			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setWeights(swigCPtr, global::XLMiner.CS.Vector.getCPtr(value)), false);
+		public global::XLMiner.Classification.LogisticModel.Estimator setWeights(global::XLMiner.Vector value) {
+			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setWeights(swigCPtr, global::XLMiner.Vector.getCPtr(value)), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public global::XLMiner.Classification.LogisticModel.PriorProbMethodType getPriorProbMethod() {
+		public global::XLMiner.PriorProbMethodType getPriorProbMethod() {
 			int ret = XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getPriorProbMethod(swigCPtr);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
-			return (global::XLMiner.Classification.LogisticModel.PriorProbMethodType)ret;
+			return (global::XLMiner.PriorProbMethodType)ret;
 		}
 
-		public global::XLMiner.Classification.LogisticModel.Estimator setPriorProbMethod(global::XLMiner.Classification.LogisticModel.PriorProbMethodType value) {
+		public global::XLMiner.Classification.LogisticModel.Estimator setPriorProbMethod(global::XLMiner.PriorProbMethodType value) {
 			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setPriorProbMethod(swigCPtr, (int)value), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public double getPriorProb(global::XLMiner.CS.WString label) {
-			double ret = XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getPriorProb(swigCPtr, global::XLMiner.CS.WString.getCPtr(label));
+		public double getPriorProb(global::XLMiner.WString label) {
+			double ret = XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getPriorProb(swigCPtr, global::XLMiner.WString.getCPtr(label));
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.Classification.LogisticModel.Estimator setPriorProb(global::XLMiner.CS.WString label, double value) {
-			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setPriorProb(swigCPtr, global::XLMiner.CS.WString.getCPtr(label), value), false);
+		public global::XLMiner.Classification.LogisticModel.Estimator setPriorProb(global::XLMiner.WString label, double value) {
+			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setPriorProb(swigCPtr, global::XLMiner.WString.getCPtr(label), value), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public global::XLMiner.CS.WString getSuccessClass() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getSuccessClass(swigCPtr), false);
+		public global::XLMiner.WString getSuccessClass() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getSuccessClass(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.Classification.LogisticModel.Estimator setSuccessClass(global::XLMiner.CS.WString value) {
-			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setSuccessClass(swigCPtr, global::XLMiner.CS.WString.getCPtr(value)), false);
+		public global::XLMiner.Classification.LogisticModel.Estimator setSuccessClass(global::XLMiner.WString value) {
+			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setSuccessClass(swigCPtr, global::XLMiner.WString.getCPtr(value)), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public global::XLMiner.CS.IntVector getCategoricalFeaturesOffsets() {
-			global::XLMiner.CS.IntVector ret = new global::XLMiner.CS.IntVector(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getCategoricalFeaturesOffsets(swigCPtr), false);
+		public global::XLMiner.IntVector getCategoricalFeaturesOffsets() {
+			global::XLMiner.IntVector ret = new global::XLMiner.IntVector(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getCategoricalFeaturesOffsets(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.Classification.LogisticModel.Estimator setCategoricalFeaturesOffsets(global::XLMiner.CS.IntVector value) {
-			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setCategoricalFeaturesOffsets(swigCPtr, global::XLMiner.CS.IntVector.getCPtr(value)), false);
+		public global::XLMiner.Classification.LogisticModel.Estimator setCategoricalFeaturesOffsets(global::XLMiner.IntVector value) {
+			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setCategoricalFeaturesOffsets(swigCPtr, global::XLMiner.IntVector.getCPtr(value)), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public global::XLMiner.CS.DataFrame getCategoricalFeaturesInfo() {
-			global::XLMiner.CS.DataFrame ret = new global::XLMiner.CS.DataFrame(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getCategoricalFeaturesInfo(swigCPtr), true);
+		public global::XLMiner.DataFrame getCategoricalFeaturesInfo() {
+			global::XLMiner.DataFrame ret = new global::XLMiner.DataFrame(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getCategoricalFeaturesInfo(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.CS.StringVector getCategoricalFeaturesNames() {
-			global::XLMiner.CS.StringVector ret = new global::XLMiner.CS.StringVector(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getCategoricalFeaturesNames(swigCPtr), false);
+		public global::XLMiner.StringVector getCategoricalFeaturesNames() {
+			global::XLMiner.StringVector ret = new global::XLMiner.StringVector(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_getCategoricalFeaturesNames(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.Classification.LogisticModel.Estimator setCategoricalFeaturesNames(global::XLMiner.CS.StringVector value) {
-			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setCategoricalFeaturesNames(swigCPtr, global::XLMiner.CS.StringVector.getCPtr(value)), false);
+		public global::XLMiner.Classification.LogisticModel.Estimator setCategoricalFeaturesNames(global::XLMiner.StringVector value) {
+			global::XLMiner.Classification.LogisticModel.Estimator ret = new global::XLMiner.Classification.LogisticModel.Estimator(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_setCategoricalFeaturesNames(swigCPtr, global::XLMiner.StringVector.getCPtr(value)), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
@@ -218,8 +217,8 @@ namespace XLMiner.Classification.LogisticModel
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		private global::XLMiner.CS.WString toString() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_toString(swigCPtr), true);
+		private global::XLMiner.WString toString() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_LogisticModel_Estimator_toString(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 

@@ -4,7 +4,6 @@ namespace XLMiner.Classification.NaiveBayes
 
 	using global::System;
 	using global::System.Runtime.InteropServices;
-	using global::XLMiner.CS;
 
 	public class Model : global::System.IDisposable {
 		protected bool swigCMemOwn;
@@ -91,46 +90,46 @@ namespace XLMiner.Classification.NaiveBayes
 		}
 
 		public DataFrameVector toDataFrameVector() {
-			global::XLMiner.CS.DataFrameVector ret = new global::XLMiner.CS.DataFrameVector(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_toDataFrameVector(swigCPtr), true);
+			global::XLMiner.DataFrameVector ret = new global::XLMiner.DataFrameVector(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_toDataFrameVector(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		private global::XLMiner.CS.WString iToPMML() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_iToPMML__SWIG_1(swigCPtr), true);
+		private global::XLMiner.WString iToPMML() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_iToPMML__SWIG_1(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.CS.WString toLorrolor() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_toLorrolor(swigCPtr), true);
+		public global::XLMiner.WString toLorrolor() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_toLorrolor(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public global::XLMiner.CS.WString toJSON() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_toJSON__SWIG_1(swigCPtr), true);
+		public global::XLMiner.WString toJSON() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_toJSON__SWIG_1(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public void fromLorrolorString(global::XLMiner.CS.WString lorrolorString) {
-			XLMinerNative.XLMiner_Classification_NaiveBayes_Model_fromLorrolorString(swigCPtr, global::XLMiner.CS.WString.getCPtr(lorrolorString));
+		public void fromLorrolorString(global::XLMiner.WString lorrolorString) {
+			XLMinerNative.XLMiner_Classification_NaiveBayes_Model_fromLorrolorString(swigCPtr, global::XLMiner.WString.getCPtr(lorrolorString));
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 		}
 
-		public DataFrame predict(global::XLMiner.CS.DataFrame inputData) {
-			global::XLMiner.CS.DataFrame ret = new global::XLMiner.CS.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_predict(swigCPtr, global::XLMiner.CS.DataFrame.getCPtr(inputData)), true);
+		public DataFrame predict(global::XLMiner.DataFrame inputData) {
+			global::XLMiner.DataFrame ret = new global::XLMiner.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_predict(swigCPtr, global::XLMiner.DataFrame.getCPtr(inputData)), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public DataFrame posteriorProbability(global::XLMiner.CS.DataFrame inputData) {
-			global::XLMiner.CS.DataFrame ret = new global::XLMiner.CS.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_posteriorProbability(swigCPtr, global::XLMiner.CS.DataFrame.getCPtr(inputData)), true);
+		public DataFrame posteriorProbability(global::XLMiner.DataFrame inputData) {
+			global::XLMiner.DataFrame ret = new global::XLMiner.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_posteriorProbability(swigCPtr, global::XLMiner.DataFrame.getCPtr(inputData)), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
 		public DataFrame priorProbability() {
-			global::XLMiner.CS.DataFrame ret = new global::XLMiner.CS.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_priorProbability(swigCPtr), true);
+			global::XLMiner.DataFrame ret = new global::XLMiner.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_priorProbability(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
@@ -141,19 +140,19 @@ namespace XLMiner.Classification.NaiveBayes
 		}
 
 		public DataFrame getLogDensity(DataFrame inputData) {
-			global::XLMiner.CS.DataFrame ret = new global::XLMiner.CS.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getLogDensity(swigCPtr, global::XLMiner.CS.DataFrame.getCPtr(inputData)), true);
+			global::XLMiner.DataFrame ret = new global::XLMiner.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getLogDensity(swigCPtr, global::XLMiner.DataFrame.getCPtr(inputData)), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.CS.WString getName() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getName(swigCPtr), false);
+		public global::XLMiner.WString getName() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getName(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.CS.WString getSuccessClass() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getSuccessClass(swigCPtr), false);
+		public global::XLMiner.WString getSuccessClass() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getSuccessClass(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
@@ -164,60 +163,60 @@ namespace XLMiner.Classification.NaiveBayes
 			return ret;
 		}
 
-		public global::XLMiner.CS.WString getTargetColName() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getTargetColName(swigCPtr), false);
+		public global::XLMiner.WString getTargetColName() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getTargetColName(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
 		public DataFrame getClassFrequency() {
-			global::XLMiner.CS.DataFrame ret = new global::XLMiner.CS.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getClassFrequency(swigCPtr), true);
+			global::XLMiner.DataFrame ret = new global::XLMiner.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getClassFrequency(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		private DataFrame iGetDataFrequency(global::XLMiner.CS.WString feature) {
-			global::XLMiner.CS.DataFrame ret = new global::XLMiner.CS.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_iGetDataFrequency(swigCPtr, global::XLMiner.CS.WString.getCPtr(feature)), true);
+		private DataFrame iGetDataFrequency(global::XLMiner.WString feature) {
+			global::XLMiner.DataFrame ret = new global::XLMiner.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_iGetDataFrequency(swigCPtr, global::XLMiner.WString.getCPtr(feature)), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
 		public DataFrameVector getDataFrequency() {
-			global::XLMiner.CS.DataFrameVector ret = new global::XLMiner.CS.DataFrameVector(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getDataFrequency(swigCPtr), true);
+			global::XLMiner.DataFrameVector ret = new global::XLMiner.DataFrameVector(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getDataFrequency(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		private DataFrame iGetPriorConditionalProbability(global::XLMiner.CS.WString feature) {
-			global::XLMiner.CS.DataFrame ret = new global::XLMiner.CS.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_iGetPriorConditionalProbability(swigCPtr, global::XLMiner.CS.WString.getCPtr(feature)), true);
+		private DataFrame iGetPriorConditionalProbability(global::XLMiner.WString feature) {
+			global::XLMiner.DataFrame ret = new global::XLMiner.DataFrame(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_iGetPriorConditionalProbability(swigCPtr, global::XLMiner.WString.getCPtr(feature)), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
 		public DataFrameVector getPriorConditionalProbability() {
-			global::XLMiner.CS.DataFrameVector ret = new global::XLMiner.CS.DataFrameVector(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getPriorConditionalProbability(swigCPtr), true);
+			global::XLMiner.DataFrameVector ret = new global::XLMiner.DataFrameVector(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getPriorConditionalProbability(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.CS.StringVector getColNames() {
-			global::XLMiner.CS.StringVector ret = new global::XLMiner.CS.StringVector(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getColNames(swigCPtr), false);
+		public global::XLMiner.StringVector getColNames() {
+			global::XLMiner.StringVector ret = new global::XLMiner.StringVector(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getColNames(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.CS.StringVector getIndexColNames() {
-			global::XLMiner.CS.StringVector ret = new global::XLMiner.CS.StringVector(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getIndexColNames(swigCPtr), false);
+		public global::XLMiner.StringVector getIndexColNames() {
+			global::XLMiner.StringVector ret = new global::XLMiner.StringVector(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getIndexColNames(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.Classification.NaiveBayes.Model setName(global::XLMiner.CS.WString name) {
-			global::XLMiner.Classification.NaiveBayes.Model ret = new global::XLMiner.Classification.NaiveBayes.Model(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_setName(swigCPtr, global::XLMiner.CS.WString.getCPtr(name)), false);
+		public global::XLMiner.Classification.NaiveBayes.Model setName(global::XLMiner.WString name) {
+			global::XLMiner.Classification.NaiveBayes.Model ret = new global::XLMiner.Classification.NaiveBayes.Model(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_setName(swigCPtr, global::XLMiner.WString.getCPtr(name)), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public global::XLMiner.Classification.NaiveBayes.Model setSuccessClass(global::XLMiner.CS.WString value) {
-			global::XLMiner.Classification.NaiveBayes.Model ret = new global::XLMiner.Classification.NaiveBayes.Model(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_setSuccessClass(swigCPtr, global::XLMiner.CS.WString.getCPtr(value)), false);
+		public global::XLMiner.Classification.NaiveBayes.Model setSuccessClass(global::XLMiner.WString value) {
+			global::XLMiner.Classification.NaiveBayes.Model ret = new global::XLMiner.Classification.NaiveBayes.Model(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_setSuccessClass(swigCPtr, global::XLMiner.WString.getCPtr(value)), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
@@ -226,24 +225,24 @@ namespace XLMiner.Classification.NaiveBayes
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		public global::XLMiner.CS.WString getModelName() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getModelName(swigCPtr), false);
+		public global::XLMiner.WString getModelName() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_getModelName(swigCPtr), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 			return ret;
 		}
 
-		public global::XLMiner.Classification.NaiveBayes.Model setModelName(global::XLMiner.CS.WString name) {
-			global::XLMiner.Classification.NaiveBayes.Model ret = new global::XLMiner.Classification.NaiveBayes.Model(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_setModelName(swigCPtr, global::XLMiner.CS.WString.getCPtr(name)), false);
+		public global::XLMiner.Classification.NaiveBayes.Model setModelName(global::XLMiner.WString name) {
+			global::XLMiner.Classification.NaiveBayes.Model ret = new global::XLMiner.Classification.NaiveBayes.Model(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_setModelName(swigCPtr, global::XLMiner.WString.getCPtr(name)), false);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		private global::XLMiner.CS.WString toString() {
-			global::XLMiner.CS.WString ret = new global::XLMiner.CS.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_toString(swigCPtr), true);
+		private global::XLMiner.WString toString() {
+			global::XLMiner.WString ret = new global::XLMiner.WString(XLMinerNative.XLMiner_Classification_NaiveBayes_Model_toString(swigCPtr), true);
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();return ret;
 		}
 
-		private void iToPMML(global::XLMiner.CS.WString fileName) {
-			XLMinerNative.XLMiner_Classification_NaiveBayes_Model_iToPMML__SWIG_2(swigCPtr, global::XLMiner.CS.WString.getCPtr(fileName));
+		private void iToPMML(global::XLMiner.WString fileName) {
+			XLMinerNative.XLMiner_Classification_NaiveBayes_Model_iToPMML__SWIG_2(swigCPtr, global::XLMiner.WString.getCPtr(fileName));
 			if (XLMinerNative.SWIGPendingException.Pending) throw XLMinerNative.SWIGPendingException.Retrieve();
 		}
 

@@ -136,8 +136,8 @@ public class LorrolorSolver
         var solverJsonDetail = string.Empty;
         var enableKeepIntermediateResults = true;
         var simplifyFinalResults = false;
-        var resultDataStorage = DataStorageType.Json;
-        var responseFormat = ResponseFormatType.ByReference;
+        var resultDataStorage = DataStorageType.JSON;
+        var responseFormat = ResponseFormatType.BY_REFERENCE;
         DateTime solvedTime;
 
         using (TempDirectory tempDir = new TempDirectory())
@@ -164,7 +164,7 @@ public class LorrolorSolver
                         }
                         else
                         {
-                            modeler.ModelSource = ModelSourceType.Mix;   // Allow a Mix of Source Types in Responses
+                            modeler.ModelSource = ModelSourceType.MIX;   // Allow a Mix of Source Types in Responses
                             modeler.Model = inputModel; // MUST set this immediately after setting ModelSource for the C# wrapper WorkFlowTracker callbacks to work correctly based on the source type of the model.
                             modeler.DataPath = workingDirectory + Path.DirectorySeparatorChar;
                             modeler.ResultJSONFile = outputPath;
@@ -178,7 +178,7 @@ public class LorrolorSolver
 
                             modeler.IsExtension = true;
 
-                            if (resultDataStorage != DataStorageType.Json)
+                            if (resultDataStorage != DataStorageType.JSON)
                             {
                                 modeler.ResultDBFile = Path.ChangeExtension(outputPath, ".db");
                             }

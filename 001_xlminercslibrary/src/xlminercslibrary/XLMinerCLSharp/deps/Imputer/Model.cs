@@ -2,8 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 
 namespace XLMiner.Imputer {
-using XLMiner.ML;
-using XLMiner.Internal;
 
 public class Model : IDisposable {
   // The next two items hold the pointer values from C++ and whether this C# wrapper "owns" it.

@@ -1,4 +1,5 @@
 public enum ModelSourceType {
   FILE = 1,
-  STRING = 2
+  STRING = 2,
+  MIX = 3
 }
