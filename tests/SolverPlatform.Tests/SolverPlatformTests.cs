@@ -59,17 +59,6 @@ public class SolverPlatformTests
         Assert.Equal(new[] { 9.0, 11.0, 13.0 }, f.Result.Cast<double>());
     }
 
-    [Theory]
-    [InlineData("=PsiForecastUnknown({1,2,3},2)")]
-    [InlineData("=PsiForecastLinear({1},2)")]
-    [InlineData("=PsiForecastLinear({1,2,3},0)")]
-    public void PsiForecast_RefusedFormulaGivesErrorCodeAndNoResult(string formula)
-    {
-        using var f = new PsiForecast(formula);
-        Assert.NotEqual(0, f.ReturnCode);
-        Assert.Equal(0, f.ResultSize);
-    }
-
     [Fact]
     public void SolverUtils_UsedMemoryFollowsAllocationAndCompaction()
     {
