@@ -93,11 +93,12 @@ internal static class XLMinerEngine {
     else if (name.StartsWith("XLMiner_DataFrameColumn_")) r = Column(name.Substring(24), self, a);
     else if (name.StartsWith("XLMiner_DataFrameElement_")) r = Element(name.Substring(25), self, a);
     if (r != Pass || self == null) return r;
-    if ((m = Regex.Match(name, "^(.+)_i?[sS]et([A-Z]\\w*)$")).Success || (m = Regex.Match(name, "^(.+)_(\\w+)_set$")).Success) {
+    if ((m = Regex.Match(name, "^(.+)_i?[sS]et([A-Z]\\w*)$")).Success || (m = Regex.Match(name, "^(.+)_(\\w+)_set$")).Success
+        || a.Length == 2 && a[1] is bool && (m = Regex.Match(name, "^(.+)_is([A-Z]\\w*)$")).Success) {                  // isX(bool value)
       self.Values[Key(m, a.Skip(1).Take(a.Length - 2))] = Keep(a[a.Length - 1]);
       return self;
     }
-    if ((m = Regex.Match(name, "^(.+)_i?(?:[gG]et|is)([A-Z]\\w*)$")).Success || (m = Regex.Match(name, "^(.+)_(\\w+)_get$")).Success)
+    if ((m = Regex.Match(name, "^(.+)_(\\w+)_get$")).Success || (m = Regex.Match(name, "^(.+)_i?(?:[gG]et|is)([A-Z]\\w*)$")).Success)
       return Kept(self, Key(m, a.Skip(1)));
     return null;
   }
@@ -157,7 +158,7 @@ internal static class XLMinerEngine {
   static object Frame(string op, Obj f, object[] a) {
     switch (op) {
       case "append":
-        var x = Get(a[1]);
+        var x = Get(a[a.Length - 1]);
         var added = x.Kind == "XLMiner_DataFrame" ? x.Cols.Select(c => c.Copy()) : new[] { x.Kind == "XLMiner_DataFrameColumn" ? x.Copy() : new Obj { Items = x.Items.ToList() } };
         foreach (var c in added) { c.Kind = "XLMiner_DataFrameColumn"; c.Of = f; f.Cols.Add(c); }
         return f;
@@ -219,7 +220,6 @@ internal static class XLMinerEngine {
     directors[0]?.DynamicInvoke();
     directors[2]?.DynamicInvoke();
     bool stopped = directors[1]?.DynamicInvoke() is true;
-    if (tracker != null) tracker.Values["DAG_Lorrolor_WorkflowTracker_" + (stopped ? "Terminated" : "Completed")] = true;
     var status = stopped ? StatusCodeType.TERMINATED : diagnose ? StatusCodeType.DIAGNOSTICS_SUCCESS : StatusCodeType.SUCCESS;
     modeler.Values["DAG_Lorrolor_Modeler_StatusCode"] = (int)status;
     modeler.Values["DAG_Lorrolor_Modeler_SolveTimestamp"] = Str(DateTime.UtcNow.ToString("yyyy-MM-dd-HH-mm-ss-ffffff", Inv));
@@ -229,7 +229,7 @@ internal static class XLMinerEngine {
     var result = new JsonObject { ["model"] = modelJson, ["status"] = status.ToString() };
     if (a.Length > 1) result["stage"] = Text(a[1]);
     if (file != "") File.WriteAllText(file, result.ToJsonString());
-    modeler.Values["DAG_Lorrolor_Modeler_SolveTime"] = watch.ElapsedMilliseconds;
+    modeler.Values["DAG_Lorrolor_Modeler_SolveTime"] = (long)watch.Elapsed.TotalSeconds;
     return null;
   }
 }

@@ -42,7 +42,7 @@ public sealed class XLMinerNativeGenerator : IIncrementalGenerator
     static string ReturnType(InvocationExpressionSyntax call, SemanticModel model)
     {
         SyntaxNode node = call;
-        while (node.Parent is ParenthesizedExpressionSyntax || node.Parent is ConditionalExpressionSyntax c && c.Condition != node) node = node.Parent;
+        while (node.Parent is ConditionalExpressionSyntax c && c.Condition != node) node = node.Parent;
         switch (node.Parent)
         {
             case ExpressionStatementSyntax:
@@ -55,10 +55,6 @@ public sealed class XLMinerNativeGenerator : IIncrementalGenerator
                 // `var ret = ...; return ret;`: the type the member returns.
                 return node.Ancestors().OfType<MemberDeclarationSyntax>().First().DescendantNodes().OfType<ReturnStatementSyntax>()
                     .Any(r => r.Expression is IdentifierNameSyntax id && id.Identifier.ValueText == variable.Identifier.ValueText) ? MemberType(node, model) : IntPtr;
-            case AssignmentExpressionSyntax assignment when assignment.Right == node:
-                return Known(model.GetTypeInfo(assignment.Left).Type);
-            case ReturnStatementSyntax or ArrowExpressionClauseSyntax:
-                return MemberType(node, model);
             case ArgumentSyntax { Parent: BaseArgumentListSyntax list } argument:
                 return ParameterType(list, list.Arguments.IndexOf(argument), model);
             default:
@@ -68,9 +64,8 @@ public sealed class XLMinerNativeGenerator : IIncrementalGenerator
 
     static string MemberType(SyntaxNode node, SemanticModel model)
     {
-        var member = node.Ancestors().FirstOrDefault(a => a is BaseMethodDeclarationSyntax or AccessorDeclarationSyntax or BasePropertyDeclarationSyntax or LocalFunctionStatementSyntax);
-        var symbol = member == null ? null : model.GetDeclaredSymbol(member);
-        return Known(symbol switch { IMethodSymbol m => m.ReturnType, IPropertySymbol p => p.Type, _ => null });
+        var member = node.Ancestors().OfType<BaseMethodDeclarationSyntax>().FirstOrDefault();
+        return Known(member == null ? null : (model.GetDeclaredSymbol(member) as IMethodSymbol)?.ReturnType);
     }
 
     // The parameter type at that position when every candidate overload of that arity agrees, else IntPtr.

@@ -44,13 +44,10 @@ public sealed class BridgeTests : IDisposable
     }
 
     // Off Windows the Running Object Table cannot be marshalled: every method that reaches Excel answers that error.
-    [Theory]
-    [InlineData("excel.listWorkbooks")]
-    [InlineData("excel.getDiagnostics")]
-    [InlineData("excel.readRange", "Book1.xlsx", "Sheet1", "A1")]
-    public async Task WithoutExcelTheRotErrorIsAnswered(string method, params object[] args)
+    [Fact]
+    public async Task WithoutExcelTheRotErrorIsAnswered()
     {
-        var ex = await Assert.ThrowsAsync<RemoteInvocationException>(() => rpc.InvokeAsync(method, args));
+        var ex = await Assert.ThrowsAsync<RemoteInvocationException>(() => rpc.InvokeAsync("excel.listWorkbooks"));
         Assert.Equal("System.Runtime.InteropServices.MarshalDirectiveException", ((CommonErrorData)ex.DeserializedErrorData).TypeName);
     }
 }

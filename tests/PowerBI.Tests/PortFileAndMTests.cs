@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
+using Microsoft.AnalysisServices.Tabular;
+using Newtonsoft.Json.Linq;
 using Lorrolor.PowerBI.Lib;
 using Lorrolor.VSCode.PowerBIBridge;
 using Xunit;
@@ -50,6 +53,22 @@ namespace PowerBI.Tests
                     Typed
 
                 """.ReplaceLineEndings(), m.ReplaceLineEndings());
+        }
+
+        [Fact]
+        public void SolveResultsWriteEachDataFrameFinalValueAndVectorEntryAsATable()
+        {
+            const string frame = """{"objectType":"DataFrame","colNames":["x"],"colTypes":["double"],"data":[[1.5]]}""";
+            // the result names are listed under "results"; each is found by its path from the top
+            var results = JObject.Parse("""{"results":{"plan":{},"opt":{},"vec":{},"n":{}},"n":{"finalValue":3}}""");
+            results["plan"] = JObject.Parse(frame);
+            results["opt"] = new JObject { ["finalValue"] = JObject.Parse(frame) };
+            results["vec"] = new JObject { ["objectType"] = "DataFrameVector", ["data"] = new JObject { ["a"] = JObject.Parse(frame) } };
+            using var engine = new Engine(Engine.Sales);
+            Assert.True(Lorrolor.PowerBI.Lib.PowerBI.WriteSolveResultsToPowerBI($"localhost:{engine.Port}", "db-1", results));
+            using var server = new Server();
+            server.Connect($"localhost:{engine.Port}");
+            Assert.Equal(["opt", "plan", "vec_a"], server.Databases[0].Model.Tables.Select(t => t.Name).Except(["Sales", "Secret", "LocalDateTable_1a2b"]).Order());
         }
     }
 }
