@@ -6,12 +6,6 @@ namespace SolverPlatform
 {
 	public sealed partial class SolverDiagnostics
 	{
-		internal unsafe SolverDiagnostics(Problem pProblem)
-		{
-			m_pProblem = pProblem;
-			m_pSolverDiagnostics = Module1.SolverDiagnostics_Create(pProblem.InternalObject());
-		}
-
 		internal unsafe void InternalDispose()
 		{
 			if (m_pSolverDiagnostics != null)

@@ -79,7 +79,7 @@ typedef struct Cell { int row, col; intptr_t handle; } Cell;
 typedef struct Obj {
     struct Obj *owner;                  /* the object that holds it (then only the owner frees it) */
     struct Obj **items; int count;      /* items of a collection, children by key */
-    int *keys;
+    long long *keys;
     struct Obj *target;                 /* what a handle object points at */
     double *values; int nvalues;        /* numbers: forecast results, matrix elements */
     int rows, cols, type, code, flag;
@@ -129,12 +129,12 @@ static void release(Obj *o)
 
 API void Object_Release(Obj *o) { if (o && !o->owner) release(o); }
 
-static Obj *add_item(Obj *parent, int key)
+static Obj *add_item(Obj *parent, long long key)
 {
     Obj *c = Object_Create();
     Obj **items = sdk_alloc((parent->count + 1) * sizeof(Obj *));
-    int *keys = sdk_alloc((parent->count + 1) * sizeof(int));
-    if (parent->count) { memcpy(items, parent->items, parent->count * sizeof(Obj *)); memcpy(keys, parent->keys, parent->count * sizeof(int)); }
+    long long *keys = sdk_alloc((parent->count + 1) * sizeof(long long));
+    if (parent->count) { memcpy(items, parent->items, parent->count * sizeof(Obj *)); memcpy(keys, parent->keys, parent->count * sizeof(long long)); }
     sdk_free(parent->items); sdk_free(parent->keys);
     items[parent->count] = c; keys[parent->count] = key;
     parent->items = items; parent->keys = keys; parent->count++;
@@ -146,7 +146,7 @@ API int Collection_Count(Obj *o) { return o ? o->count : 0; }
 API Obj *Collection_Item(Obj *o, int i) { return o && i >= 0 && i < o->count ? o->items[i] : NULL; }
 
 /* The child an object keeps under a key (a model's matrix by kind and types, an engine's limit by problem type). */
-API Obj *Object_Child(Obj *o, int key)
+API Obj *Object_Child(Obj *o, long long key)
 {
     if (!o) return NULL;
     for (int i = 0; i < o->count; i++) if (o->keys[i] == key) return o->items[i];
@@ -224,13 +224,7 @@ API void Problem_Lock(Obj *p) { if (p) pthread_mutex_lock(&p->lock); }
 API void Problem_Unlock(Obj *p) { if (p) pthread_mutex_unlock(&p->lock); }
 API unsigned Problem_CTID(void) { return (unsigned)syscall(SYS_gettid); }
 
-/* Diagnostics keep a copy of the problem they were made for; SetProblemObject copies a problem's state. */
-API Obj *SolverDiagnostics_Create(Obj *problem)
-{
-    Obj *d = Object_Create();
-    d->target = Problem_Create(problem ? problem->type : 0, problem ? problem->rows : 0, problem ? problem->cols : 0);
-    return d;
-}
+/* Diagnostics keep the problem they were made for; SetProblemObject copies a problem's state. */
 API void SolverDiagnostics_Destroy(Obj *d) { if (d) { Object_Release(d->target); Object_Release(d); } }
 API Obj *GetDiagnosticsProblem(Obj *d) { return d ? d->target : NULL; }
 API void SetProblemObject(Obj *dst, Obj *src) { if (dst && src) { dst->type = src->type; dst->rows = src->rows; dst->cols = src->cols; } }
@@ -281,8 +275,8 @@ API double *GetForecastResult(Obj *f) { return f ? f->values : NULL; }
 API int GetForecastReturnCode(Obj *f) { return f ? f->code : -1; }
 API void ReleaseForecast(Obj *f) { Object_Release(f); }
 
-/* ---- Documents (JSON calculator models, Excel workbooks): Open reads the file the path names, Save writes the
-   object's document back; a file holds a header line, then the text it was opened with. ---- */
+/* ---- Documents (JSON calculator models, Excel workbooks): Open checks that the file the path names can be read
+   and keeps that path; Save writes a header line, then the path the document was opened from. ---- */
 API int Document_Open(Obj *d, const uint16_t *path, const uint16_t *loadParams, int format)
 {
     char file[4096];

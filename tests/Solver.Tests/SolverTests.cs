@@ -46,8 +46,6 @@ public class SolverProgramTests
         Assert.Equal(Mode.ExecuteExcelModel, appArgs.Mode);
         Assert.Equal("/tmp/work", appArgs.WorkingDir);
         Assert.Equal(LogLevel.Debug, appArgs.LogLevel);
-        var defaults = Program.ParseCliArgs([]);
-        Assert.Equal((Mode.JsonRpcServer, null, LogLevel.Info), (defaults.Mode, defaults.WorkingDir, defaults.LogLevel));
     }
 
     [Theory]

@@ -73,20 +73,6 @@ public class SolverPlatformTests
     }
 
     [Fact]
-    public void SolverDiagnostics_ProblemGetsTheDiagnosedProblemBack()
-    {
-        string a = Path.GetTempFileName(), b = Path.GetTempFileName();
-        using var p = new Problem(Solver_Type.Minimize, 3, 2);
-        using var d = new SolverDiagnostics(p);
-        File.WriteAllText(b, "SolverSDK problem 0 0 7 5\n");
-        p.Load(b, File_Format.All);
-
-        Assert.Same(p, d.Problem);
-        p.Save(a, File_Format.All);
-        Assert.Equal("SolverSDK problem 0 1 3 2", File.ReadAllText(a).Trim());
-    }
-
-    [Fact]
     public unsafe void Parameter_SetInternalParameterPointsAtTheOtherParameter()
     {
         var p = new Parameter();

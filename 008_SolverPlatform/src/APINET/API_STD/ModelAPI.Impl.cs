@@ -8,12 +8,12 @@ namespace SolverPlatform
 	{
 		// Everything the model hands out is kept per (kind, function type, index, variable type): the matrix the
 		// native model holds under that key, wrapped once.
-		private static int Key(int kind, Function_Type FuncType, int Index, Variable_Type VarType)
+		private static long Key(int kind, Function_Type FuncType, int Index, Variable_Type VarType)
 		{
-			return (kind << 24) | ((int)FuncType << 16) | ((Index & 0xFF) << 8) | (int)VarType;
+			return ((long)kind << 48) | ((long)FuncType << 40) | ((long)(uint)Index << 8) | (long)VarType;
 		}
 
-		private unsafe DoubleMatrix GetMatrix(ref Hashtable ht, int key)
+		private unsafe DoubleMatrix GetMatrix(ref Hashtable ht, long key)
 		{
 			DoubleMatrix pRet = (DoubleMatrix)(ht ??= new Hashtable())[key];
 			if (pRet == null)
@@ -25,7 +25,7 @@ namespace SolverPlatform
 			return pRet;
 		}
 
-		private unsafe DependMatrix GetDepend(ref Hashtable ht, int key)
+		private unsafe DependMatrix GetDepend(ref Hashtable ht, long key)
 		{
 			DependMatrix pRet = (DependMatrix)(ht ??= new Hashtable())[key];
 			if (pRet == null)
@@ -37,7 +37,7 @@ namespace SolverPlatform
 			return pRet;
 		}
 
-		private unsafe int GetCount(int key)
+		private unsafe int GetCount(long key)
 		{
 			int nRet = Module1.Collection_Count(Module1.Object_Child(m_pModel, key));
 			GC.KeepAlive(this);

@@ -14,7 +14,7 @@ internal partial class Module1
 
 	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe void* Object_Create();
 	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe void Object_Release(void* p);
-	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe void* Object_Child(void* p, int key);
+	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe void* Object_Child(void* p, long key);
 	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe int Collection_Count(void* p);
 	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe void* Collection_Item(void* p, int index);
 	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe nint Object_Get_Cell(void* p, int row, int col);
@@ -32,7 +32,6 @@ internal partial class Module1
 	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe void Problem_Lock(CProblem* p);
 	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe void Problem_Unlock(CProblem* p);
 	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern uint Problem_CTID();
-	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe CSolverDiagnostics* SolverDiagnostics_Create(CProblem* p);
 	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe void SolverDiagnostics_Destroy(CSolverDiagnostics* p);
 
 	[DllImport(SDK), SuppressUnmanagedCodeSecurity] internal static extern unsafe int Document_Open(void* p, char* path, char* loadParams, int format);

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace SolverPlatform.Data
 {
 	/// <summary>Base of the data frames (Excel, DB, text file, Power BI): each hands out its own native frame.</summary>
-	public abstract class DataFrame : IDisposable
+	public abstract class DataFrame
 	{
 		internal abstract unsafe IDataFrame* GetInternalDataFrame();
 
@@ -32,13 +32,6 @@ namespace SolverPlatform.Data
 			{
 				InternalDispose();
 			}
-		}
-
-		public void Dispose()
-		{
-			Dispose(true);
-			GC.SuppressFinalize(this);
-			GC.KeepAlive(this);
 		}
 	}
 
