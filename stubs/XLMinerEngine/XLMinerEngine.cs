@@ -1,10 +1,11 @@
 // Stands in for the native XLMiner / DAG.Lorrolor engine that SWIG's intermediary class XLMinerNative calls into
 // (XLMinerNative is written at build time by stubs/XLMinerNative.Generator; each of its members hands its name and
 // arguments to Call). A plain engine: objects made (new_X) and freed (delete_X) by handle, values kept by setters and
-// handed back by getters, WString text (read as UTF-16), vector items, DataFrame values and names, director delegates
-// kept and called back by the DAG Modeler's solve/diagnose, which writes the model and its status to ResultJSONFile.
-// Any other call answers a new empty object or the default of its type: the algorithms (fit, predict, transform,
-// optimise) are not rebuilt. An error raised here reaches the proxy as SWIG's pending exception.
+// handed back by getters, WString text (read as UTF-16), vector items, DataFrame values and names, Matrix sizes and
+// cells, director delegates kept and called back by the DAG Modeler's solve/diagnose, which writes the model and its
+// status to ResultJSONFile. Any other call answers a new empty object or the default of its type: the algorithms (fit,
+// predict, transform, optimise) and matrix and vector arithmetic are not rebuilt. An error raised here reaches the
+// proxy as SWIG's pending exception.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -90,6 +91,7 @@ internal static class XLMinerEngine {
     if (name.StartsWith("XLMiner_WString_")) r = WString(name.Substring(16), self, a);
     else if ((m = Regex.Match(name, "^XLMiner_(Int|String|DataFrame)?Vector_(\\w+)$")).Success) r = Vector(m.Groups[2].Value, self, a);
     else if (name.StartsWith("XLMiner_DataFrame_")) r = Frame(name.Substring(18), self, a);
+    else if (name.StartsWith("XLMiner_Matrix_")) r = Matrix(name.Substring(15), self, a);
     else if (name.StartsWith("XLMiner_DataFrameColumn_")) r = Column(name.Substring(24), self, a);
     else if (name.StartsWith("XLMiner_DataFrameElement_")) r = Element(name.Substring(25), self, a);
     if (r != Pass || self == null) return r;
@@ -114,6 +116,13 @@ internal static class XLMinerEngine {
       for (int i = 0; i < n; i++) o.Items.Add(a.Length > 1 ? Item(a[1]) : kind == "XLMiner_Vector" ? 0.0 : kind == "XLMiner_IntVector" ? 0 : kind == "XLMiner_StringVector" ? (object)"" : new Obj());
     else if (kind == "XLMiner_DataFrame" && src?.Kind == "XLMiner_WString") o.Values["XLMiner_DataFrame_Name"] = src.Copy();
     else if (kind == "XLMiner_DataFrame" && src?.Kind == "XLMiner_DataFrameColumn") Frame("append", o, a);
+    else if (kind == "XLMiner_Matrix" && src == null) {                  // ([order]) or (rows, cols[, value | elements][, order])
+      int rows = a.Length > 1 ? (int)a[0] : 0, cols = a.Length > 1 ? (int)a[1] : 0;
+      o.Items = a.Length > 2 && a[2] is HandleRef ? Doubles(Get(a[2]).Items) : Enumerable.Repeat((object)(a.Length > 2 && a[2] is double v ? v : 0.0), rows * cols).ToList();
+      o.Values["XLMiner_Matrix_NumRows"] = rows;                        // answered by getNumRows, getNumCols, getMatrixOrder
+      o.Values["XLMiner_Matrix_NumCols"] = cols;
+      o.Values["XLMiner_Matrix_MatrixOrder"] = a.Length == 1 || a.Length == 3 && a[2] is int || a.Length == 4 ? (int)a[a.Length - 1] : (int)XLMiner.MatrixOrderType.COL_MAJOR;
+    }
     return o;
   }
 
@@ -126,6 +135,7 @@ internal static class XLMinerEngine {
       case "empty": return s.Text.Length == 0;
       case "clear": s.Text = ""; return null;
       case "add": return Str(s.Text + Text(a[1]));
+      case "contains": return s.Text.IndexOf(Text(a[1]), a.Length > 2 && !(bool)a[2] ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal) >= 0;
       case "swap": var o = Get(a[1]); (s.Text, o.Text) = (o.Text, s.Text); return null;
       default: return Pass;
     }
@@ -153,6 +163,7 @@ internal static class XLMinerEngine {
     if (r < 0 || r >= c.Items.Count) throw new ArgumentOutOfRangeException(nameof(row), "no row " + Text(row) + " in the DataFrame");
     return new Obj { Kind = "XLMiner_DataFrameElement", Of = c, Row = r };
   }
+  static List<object> Doubles(IEnumerable<object> items) => items.Select(i => (object)Convert.ToDouble(i, Inv)).ToList();
   static Obj StringVector(IEnumerable<string> items) => new Obj { Kind = "XLMiner_StringVector", Items = items.Cast<object>().ToList() };
 
   static object Frame(string op, Obj f, object[] a) {
@@ -193,6 +204,22 @@ internal static class XLMinerEngine {
       case "getColName": return c.Text;
       case "setColName": c.Text = Text(a[1]); return c;
       case "getNumRows": return c.Items.Count;
+      case "toDoubleVector": return new Obj { Kind = "XLMiner_Vector", Items = Doubles(c.Items) };
+      default: return Pass;
+    }
+  }
+
+  // Cells are kept in the matrix's order (MatrixOrderType), as its elements were given.
+  static int At(Obj m, object row, object col) => Convert.ToInt32(Kept(m, "XLMiner_Matrix_MatrixOrder")) == (int)XLMiner.MatrixOrderType.ROW_MAJOR
+    ? (int)row * Convert.ToInt32(Kept(m, "XLMiner_Matrix_NumCols")) + (int)col : (int)col * Convert.ToInt32(Kept(m, "XLMiner_Matrix_NumRows")) + (int)row;
+
+  static object Matrix(string op, Obj m, object[] a) {
+    switch (op) {
+      case "getNumElements": return m.Items.Count;
+      case "element": return m.Items[At(m, a[1], a[2])];
+      case "assign_element": m.Items[At(m, a[1], a[2])] = a[3]; return null;
+      case "getAsDoubleVector": return new Obj { Kind = "XLMiner_Vector", Items = m.Items };  // the matrix's own cells
+      case "set" when a.Length == 2: m.Items = Doubles(Get(a[1]).Items); return null;
       default: return Pass;
     }
   }

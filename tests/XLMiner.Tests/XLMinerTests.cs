@@ -27,8 +27,18 @@ public class XLMinerTests
         Assert.Equal(2.5, df[1, 0].AsDouble);
         Assert.Equal(7, df[0, "age"].AsInt);
         Assert.Equal("bob", df["r2", "name"].AsString);
+        Assert.Equal(new[] { 7.0, 8.0 }, df[Util.All.value, "age"].AsDoubleArray);
         // An engine error reaches the caller through SWIG's pending exception.
         Assert.Throws<ArgumentOutOfRangeException>(() => df[2, 0]);
+
+        // A Matrix keeps its cells in the order it names; copied, it keeps them too.
+        using var rows = new Matrix(2, 3, new double[] { 1, 2, 3, 4, 5, 6 }, MatrixOrderType.ROW_MAJOR);
+        using var cols = new Matrix(new Matrix(2, 3, new double[] { 1, 2, 3, 4, 5, 6 }));
+        Assert.Equal((2, 3, 6), (rows.NumRows, rows.NumCols, rows.NumElements));
+        Assert.Equal((4.0, 2.0), (rows[1, 0], cols[1, 0]));
+        rows[0, 1] = 9;
+        Assert.Equal(new double[] { 1, 9, 3, 4, 5, 6 }, rows.AsDoubleArray);
+        Assert.Equal(new double[] { 7, 7, 7, 7 }, new Matrix(2, 2, 7).AsDoubleArray);
     }
 
     class RecordingTracker : WorkflowTracker
