@@ -16,6 +16,20 @@ typedef struct {
     uint16_t *Buffer;
 } UNICODE_STRING;
 
+/* Reads /proc/<pid>/<file> into buf, NUL-terminated; returns its length, or -1 if there is no such process. */
+static long ReadProc(intptr_t pid, const char *file, char *buf, size_t size)
+{
+    char path[64];
+    size_t n;
+    FILE *f;
+    snprintf(path, sizeof path, "/proc/%ld/%s", (long)pid, file);
+    if (!(f = fopen(path, "r"))) return -1;
+    n = fread(buf, 1, size - 1, f);
+    fclose(f);
+    buf[n] = 0;
+    return (long)n;
+}
+
 /* Appends UTF-8 text as UTF-16 at out[len]; returns the new length. */
 static size_t Utf16(const unsigned char *s, uint16_t *out, size_t len)
 {
@@ -34,16 +48,12 @@ static size_t Utf16(const unsigned char *s, uint16_t *out, size_t len)
    values quoted, flags bare), from the first 8 KiB of /proc/<pid>/cmdline. */
 static int32_t CommandLine(intptr_t pid, UNICODE_STRING *info, uint32_t length, uint32_t *returnLength)
 {
-    char path[64], args[8192], *a;
+    char args[8192], *a;
     uint16_t text[3 * sizeof args];  /* a byte a unit, and a space and two quotes for each argument's NUL */
-    size_t n, len = 0;
+    long n = ReadProc(pid, "cmdline", args, sizeof args);
+    size_t len = 0;
     uint32_t need;
-    FILE *f;
-    snprintf(path, sizeof path, "/proc/%ld/cmdline", (long)pid);
-    if (!(f = fopen(path, "r"))) return (int32_t)0xC0000008;       /* STATUS_INVALID_HANDLE */
-    n = fread(args, 1, sizeof args - 1, f);
-    fclose(f);
-    args[n] = 0;
+    if (n < 0) return (int32_t)0xC0000008;                          /* STATUS_INVALID_HANDLE */
     for (a = args; a < args + n; a += strlen(a) + 1) {
         if (len) text[len++] = ' ';
         if (*a != '-') text[len++] = '"';
@@ -64,18 +74,12 @@ static int32_t CommandLine(intptr_t pid, UNICODE_STRING *info, uint32_t length, 
 int32_t NtQueryInformationProcess(intptr_t ProcessHandle, int32_t ProcessInformationClass, PROCESS_BASIC_INFORMATION *info,
                                   uint32_t length, uint32_t *returnLength)
 {
-    char path[64], stat[1024], *end;
+    char stat[1024], *end;
     int ppid;
-    FILE *f;
-    size_t len;
     if (ProcessInformationClass == 60) return CommandLine(ProcessHandle, (UNICODE_STRING *)info, length, returnLength);
     if (ProcessInformationClass != 0) return (int32_t)0xC0000003;  /* STATUS_INVALID_INFO_CLASS */
     if (length < sizeof *info) return (int32_t)0xC0000004;         /* STATUS_INFO_LENGTH_MISMATCH */
-    snprintf(path, sizeof path, "/proc/%ld/stat", (long)ProcessHandle);
-    if (!(f = fopen(path, "r"))) return (int32_t)0xC0000008;       /* STATUS_INVALID_HANDLE */
-    len = fread(stat, 1, sizeof stat - 1, f);
-    fclose(f);
-    stat[len] = 0;
+    if (ReadProc(ProcessHandle, "stat", stat, sizeof stat) < 0) return (int32_t)0xC0000008;  /* STATUS_INVALID_HANDLE */
     /* "pid (comm) state ppid ...": comm may hold spaces and parentheses, so read after the last ')' */
     if (!(end = strrchr(stat, ')')) || sscanf(end + 1, " %*c %d", &ppid) != 1) return (int32_t)0xC0000008;
     memset(info, 0, sizeof *info);
