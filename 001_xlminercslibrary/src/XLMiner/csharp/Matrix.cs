@@ -196,7 +196,7 @@ public class Matrix : IDisposable {
   }
 
   public static Matrix operator -(double scalar, Matrix matrix) {
-    return matrix.substract(scalar);
+    return matrix.multiply(-1.0).add(scalar);
   }
 
   public static Matrix operator -(Matrix matrix, double scalar) {
