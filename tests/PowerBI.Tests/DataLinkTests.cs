@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -53,6 +54,10 @@ namespace PowerBI.Tests
             db.UpdateTable("My Table", ["x", "label"], new object[,] { { 1.5, "a" }, { 2.5, "b" } }, null);
             db.UpdateTable("My Table", ["x", "label"], new object[,] { { 9.75, "c" } }, null);
             db.UpdateTable("My Table", ["x", "flag"], new object[,] { { 1.0, true } }, null);
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE"); // a decimal comma
+            db.UpdateTable("Codes", ["code", "rate"], new object[,] { { "1", "2.5" }, { "A-2", "0.5" } }, null);
+            CultureInfo.CurrentCulture = culture;
 
             using var server = new Server();
             server.Connect($"localhost:{engine.Port}");
@@ -62,6 +67,7 @@ namespace PowerBI.Tests
             Assert.Contains("9.75", ((MPartitionSource)table.Partitions[0].Source).Expression);
             Assert.Equal(["My_Table_v2"], model.Tables.Select(t => t.Name).Where(n => n.StartsWith("My_Table_")));
             Assert.DoesNotContain(model.Relationships.OfType<SingleColumnRelationship>(), r => r.ToTable.Name == "My_Table");
+            Assert.Contains("{ 0, \"1\", 2.5 }", ((MPartitionSource)model.Tables["Codes"].Partitions[0].Source).Expression); // numeric text among text stays text
         }
 
         public void Dispose()

@@ -191,7 +191,7 @@ namespace PowerBIDataLink
             // clean up query text
 
             strQuery = strQuery.Replace("\r", "");
-            strQuery = strQuery.Replace("\n", "");
+            strQuery = strQuery.Replace("\n", " ");
             strQuery = strQuery.Replace("\t", " ");
             strQuery = strQuery.Replace("\\\"", "\"");
 
@@ -452,7 +452,7 @@ in
                         if (value is String str)
                         {
                             if (Double.TryParse(str, NumberStyles.Any, CultureInfo.InvariantCulture, out _)) 
-                                return "Number.Type";
+                                return AllNumericText(indexedRows, colIndex, i) ? "Number.Type" : "Text.Type";
 
                             return "Text.Type";
                         }
@@ -461,6 +461,16 @@ in
             }
             return "Text.Type"; // fallback
         }        
+        private static Boolean AllNumericText(List<List<Object>> indexedRows, Int32 colIndex, Int32 nStart)
+        {
+            for (Int32 j = nStart; j < indexedRows.Count; j++)
+            {
+                Object other = colIndex < indexedRows[j].Count ? indexedRows[j][colIndex] : null;
+                if (other != null && !Double.TryParse(Convert.ToString(other, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out _))
+                    return false;
+            }
+            return true;
+        }
         static String CnvValueToStringByType(object value, String mType)
         {
             if (value == null)
@@ -472,7 +482,9 @@ in
                     return Convert.ToInt64(value).ToString(CultureInfo.InvariantCulture);
 
                 case "Number.Type":
-                    return Convert.ToDouble(value).ToString(CultureInfo.InvariantCulture);
+                    return (value is String strNum
+                        ? Double.Parse(strNum, NumberStyles.Any, CultureInfo.InvariantCulture)
+                        : Convert.ToDouble(value, CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
 
                 case "Logical.Type":
                     return ((Boolean)value) ? "true" : "false";
@@ -609,6 +621,8 @@ in
                         if (primarykeyindices[i] < 0)
                         {
                             m_strError = "Primary key " + keys[i] + " unreachable.";
+                            xjatransaction.Rollback();
+                            xjatransaction.Dispose();
                             return -1;
                         }
                     }
@@ -631,9 +645,9 @@ in
                     for (Int32 i = 0; i < colnames.Length; i++)
                     {
                         if (i > 0) strCmd = strCmd + ", ";
-                        strCmd = strCmd + "'";
-                        strCmd = strCmd + colnames[i].Replace("'", "''");
-                        strCmd = strCmd + "'";
+                        strCmd = strCmd + "[";
+                        strCmd = strCmd + colnames[i].Replace("]", "]]");
+                        strCmd = strCmd + "]";
                     }
                     strCmd = strCmd + ") VALUES (";
                     for (Int32 i = 0; i < colnames.Length; i++)
@@ -832,10 +846,10 @@ in
 
             String[] arrConn = strConnection.Split(';');
 
-            Dictionary<String, String> vals = new Dictionary<String, String>();
+            Dictionary<String, String> vals = new Dictionary<String, String>(StringComparer.OrdinalIgnoreCase);
             for (Int32 i = 0; i < arrConn.Length; i++)
             {
-                String[] arr1 = arrConn[i].Split('=');
+                String[] arr1 = arrConn[i].Split('=').Select(s => s.Trim()).ToArray();
                 if (arr1[0].Equals("pbix", StringComparison.OrdinalIgnoreCase) && arr1.Length > 1)
                 {
                     if (m_instances.Count == 0)
