@@ -304,7 +304,7 @@ public object[][] ReadRange(string workbookFullName, string sheetName, string ra
 
         var value2Raw = range.Value2;
         object[,]? valuesArray = null;
-        double cell;
+        object? cell;
 
         if (value2Raw is object[,] arr)
         {
@@ -312,7 +312,7 @@ public object[][] ReadRange(string workbookFullName, string sheetName, string ra
         }
         else if (range.CountLarge == 1)
         {
-            cell = value2Raw is double d ? d : Convert.ToDouble(value2Raw);
+            cell = value2Raw;
             // se singola cella
             return new object[][] { new object[] { cell } };
         }
@@ -408,6 +408,7 @@ private T WithWorkbook<T>(string workbookFullName, Func<Workbook, T> action)
 
     foreach (var app in ExcelRotHelper.GetRunningExcelInstances())
     {
+        bool matched = false;
         try
         {
             var books = app.Workbooks;
@@ -415,7 +416,7 @@ private T WithWorkbook<T>(string workbookFullName, Func<Workbook, T> action)
             {
                 foreach (Workbook wb in books)
                 {
-                    bool matched = false;
+                    matched = false;
                     try
                     {
                         matched = string.Equals(wb.FullName, workbookFullName, StringComparison.OrdinalIgnoreCase);
@@ -443,7 +444,7 @@ private T WithWorkbook<T>(string workbookFullName, Func<Workbook, T> action)
                 ReleaseComSafe(books);
             }
         }
-        catch (InvalidOperationException)
+        catch (Exception ex) when (matched || ex is InvalidOperationException)
         {
             throw;
         }
