@@ -151,7 +151,16 @@ namespace Lorrolor.VSCode.PowerBIBridge
                     continue;
 
                 var portFile = Path.Combine(ws, "msmdsrv.port.txt");
-                var port = ReadPortFromFile(portFile);
+                int port;
+                try
+                {
+                    port = ReadPortFromFile(portFile);
+                }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine($"Skipping Power BI instance in {ws}: {ex.Message}");
+                    continue;
+                }
                 if (port > 0)
                     yield return (port, ws);
             }
@@ -379,7 +388,7 @@ namespace Lorrolor.VSCode.PowerBIBridge
                     Name = t.Name,
                     Columns = t.Columns
                         .Where(c => !c.IsHidden)
-                        .Where(c => !IsAutoDateHierarchyColumn(c.Name))
+                        .Where(c => !t.Name.StartsWith("LocalDateTable", StringComparison.OrdinalIgnoreCase) || !IsAutoDateHierarchyColumn(c.Name))
                         .Select(c => new ColumnInfoSlim { Name = c.Name, DataType = MapDataType(c.DataType) })
                         .ToList(),
                     Measures = t.Measures

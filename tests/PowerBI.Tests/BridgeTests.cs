@@ -29,6 +29,8 @@ namespace PowerBI.Tests
         [Fact]
         public async Task DiscoverFindsAndDescribesTheRunningEngine()
         {
+            using var broken = new Engine(Engine.Sales); // an engine whose port file cannot be read is skipped, not fatal
+            File.WriteAllText(Path.Combine(broken.Workspace, "msmdsrv.port.txt"), "no port");
             var instances = (JArray)(await rpc.InvokeAsync<JObject>("discoverPowerBIInstances"))["instances"];
             var mine = instances.Single(i => (string)i["workspacePath"] == engine.Workspace);
             Assert.Equal(engine.Port, (int)mine["port"]);
@@ -51,7 +53,7 @@ namespace PowerBI.Tests
             var tables = (await Call("getPowerBIInstanceMetadata", new { port = engine.Port }))["tables"];
             var sales = Assert.Single(tables);
             Assert.Equal("Sales", (string)sales["Name"]);
-            Assert.Equal(new[] { "Amount:Decimal", "Region:String" }, sales["Columns"].Select(c => $"{c["Name"]}:{c["DataType"]}"));
+            Assert.Equal(new[] { "Amount:Decimal", "Region:String", "Year:Integer" }, sales["Columns"].Select(c => $"{c["Name"]}:{c["DataType"]}"));
             Assert.Equal("SUM(Sales[Amount])", (string)sales["Measures"].Single()["Expression"]);
         }
 
