@@ -2744,8 +2744,8 @@ namespace SolverPlatform
         /// </summary>
         public class _Numeric
         {
-            public double PINF;
-            public double MINF;
+            public double PINF = double.PositiveInfinity;
+            public double MINF = double.NegativeInfinity;
         }
     }
 }
