@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using SolverPlatform;
@@ -81,6 +82,16 @@ public class SolverPlatformTests
         Assert.True(Module1.cdw(p.InternalObject()) != Module1.cdw(other));
         p.SetInternalParameter(other);
         Assert.True(Module1.cdw(p.InternalObject()) == Module1.cdw(other));
+    }
+
+    [Fact]
+    public unsafe void EngineParamEx_ComboValuesEnumerateEachTime()
+    {
+        using var p = new EngineParamEx();
+        p.m_pEngineParam = (IntPtr)Module1.Object_Create();
+        Module1.Object_Child((void*)p.m_pEngineParam, 1);
+        Module1.Object_Child((void*)p.m_pEngineParam, 2);
+        Assert.Equal((2, 2), (p.ComboValues.Cast<object>().Count(), p.ComboValues.Cast<object>().Count()));
     }
 
     [Theory]

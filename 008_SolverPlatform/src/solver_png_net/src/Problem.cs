@@ -494,6 +494,7 @@ namespace SolverPlatform
 
         public global::System.Collections.IEnumerator GetEnumerator()
         {
+            this.Reset();
             return this;
         }
 
@@ -544,6 +545,7 @@ namespace SolverPlatform
 
         public global::System.Collections.IEnumerator GetEnumerator()
         {
+            this.Reset();
             return this;
         }
 
