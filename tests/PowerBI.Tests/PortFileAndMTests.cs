@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -37,12 +38,15 @@ namespace PowerBI.Tests
         [Fact]
         public void MExpressionTypesEachColumnAndNumbersTheRows()
         {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE"); // a decimal comma: the text "2.5" is still two and a half
             var m = MBuilder.GenerateMExpression(new SolverDataFrame
             {
                 colNames = ["n", "x", "s", "b"],
                 colTypes = ["int", "double", "wstring", "bool"],
                 data = [[1, 2L], [1.5, "2.5"], ["a", 3], [true, "false"]]
             });
+            CultureInfo.CurrentCulture = culture;
             Assert.Equal("""
                 let
                     Json = "[[1,1,1.5,""a"",true],[2,2,2.5,""3"",false]]",

@@ -1,6 +1,7 @@
 using Microsoft.AnalysisServices.Tabular;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.Json;
@@ -82,7 +83,7 @@ namespace Lorrolor.PowerBI.Lib
             {
                 "bool" => Convert.ToBoolean(val),
                 "long" or "int" or "integer" => Convert.ToInt64(val),
-                "decimal" or "double" or "float" => Convert.ToDouble(val),
+                "decimal" or "double" or "float" => Convert.ToDouble(val, CultureInfo.InvariantCulture),
                 "wstring" or "string" => val.ToString(),
                 _ => throw new ArgumentException("Unsupported column type: '" + colType + "'"),
             };
