@@ -10,9 +10,9 @@ namespace SolverPlatform
 {
     public sealed class Constants
     {
-        public static double PINF;
+        public static double PINF = double.PositiveInfinity;
 
-        public static double MINF;
+        public static double MINF = double.NegativeInfinity;
 
         public Constants()
         {
