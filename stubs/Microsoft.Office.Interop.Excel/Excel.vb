@@ -1,6 +1,6 @@
 ' Stands in for Excel's interop assembly (Microsoft.Office.Interop.Excel), which NuGet does not serve.
 ' On Windows the real interop assembly takes its place (see the Condition in VSCodeExcelBridge.csproj).
-' Only the members 006_VSCodeExcelBridge uses, as COM interfaces; their ids are this stand-in's own (a compile
+' Only the members VSCodeExcelBridge (006) uses, as COM interfaces; their ids are this stand-in's own (a compile
 ' stand-in: it reaches no Excel). VARIANTs are Object, which a project that embeds the interop types (as 006
 ' does) sees as dynamic. The member order is not Excel's vtable: on Linux nothing
 ' reaches a COM object (the Running Object Table cannot be marshalled there).

@@ -1,5 +1,5 @@
-/* Stand-in for SolverSDK.dll, the native Solver SDK (Solver Platform SDK) that 008_SolverPlatform wraps and
-   005_services imports. Built by gcc from stubs/SolverSDK/SolverSDK.csproj and placed beside each program as
+/* Stand-in for SolverSDK.dll, the native Solver SDK (Solver Platform SDK) that SolverPlatform (008) wraps and
+   Lorrolor.Solver.Lib (005) imports. Built by gcc from stubs/SolverSDK/SolverSDK.csproj and placed beside each program as
    SolverSDK.dll.so (the name .NET probes on Linux for DllImport "SolverSDK.dll"). Written from the callers only:
    every native object of the wrapper is one plain Obj here (items, numbers, a text, a target, cells); the engines
    (optimise, simulate, fit) are not rebuilt. The licence listing never holds a licence: nothing here can make a
