@@ -511,12 +511,10 @@ in
             Int32 nRet = 0;
 
             Model model = TomServer.Databases[0].Model;
-            String tableName = strTableName;
-            
 
-            if (model.Tables.Contains(tableName))
+            if (model.Tables.Contains(strTableName))
             {
-                Table table = model.Tables[tableName];
+                Table table = model.Tables[strTableName];
                 HashSet<String> colsInTable = table.Columns
                     .Where(c => c.Type != ColumnType.RowNumber)
                     .Where(c => c.Type != ColumnType.Calculated)
@@ -528,8 +526,8 @@ in
                 {
                     List<SingleColumnRelationship> relationships = model.Relationships
                         .OfType<SingleColumnRelationship>()
-                        .Where(r => r.FromTable.Name.Equals(tableName, StringComparison.OrdinalIgnoreCase) ||
-                                    r.ToTable.Name.Equals(tableName, StringComparison.OrdinalIgnoreCase))
+                        .Where(r => r.FromTable.Name.Equals(strTableName, StringComparison.OrdinalIgnoreCase) ||
+                                    r.ToTable.Name.Equals(strTableName, StringComparison.OrdinalIgnoreCase))
                         .ToList();
 
                     foreach (var rel in relationships)
@@ -553,7 +551,7 @@ in
             }
             else
             {
-                CreateNewTable(model, tableName, colnames, values);
+                CreateNewTable(model, strTableName, colnames, values);
             }
             
             return nRet;
@@ -608,7 +606,7 @@ in
             }
 
 
-            AdomdTransaction xjatransaction = m_adomdConnection.BeginTransaction();
+            AdomdTransaction transaction = m_adomdConnection.BeginTransaction();
             try
             {
                 Int32[] primarykeyindices = null;
@@ -621,8 +619,8 @@ in
                         if (primarykeyindices[i] < 0)
                         {
                             m_strError = "Primary key " + keys[i] + " unreachable.";
-                            xjatransaction.Rollback();
-                            xjatransaction.Dispose();
+                            transaction.Rollback();
+                            transaction.Dispose();
                             return -1;
                         }
                     }
@@ -698,25 +696,25 @@ in
                 Int32 n = 0;
                 for (Int32 i = 0; i < values.GetLength(0); i++)
                 {
-                    using (AdomdCommand xjacommand = m_adomdConnection.CreateCommand())
+                    using (AdomdCommand command = m_adomdConnection.CreateCommand())
                     {
                         for (Int32 k = 0; k < listValues.Count; k++)
                         {
                             Object objVal = values[i, listValues[k]];
-                            xjacommand.Parameters.Add(listPars[k], objVal ?? DBNull.Value);
+                            command.Parameters.Add(listPars[k], objVal ?? DBNull.Value);
                         }
-                        xjacommand.CommandText = strCmd;
-                        Int32 nRet = xjacommand.ExecuteNonQuery();
+                        command.CommandText = strCmd;
+                        Int32 nRet = command.ExecuteNonQuery();
                         n = n + nRet;
                     }
                 }
-                xjatransaction.Commit();
+                transaction.Commit();
 
                 return n;
             }
             catch (Exception Ex)
             {
-                xjatransaction.Rollback();
+                transaction.Rollback();
                 m_strError = Ex.Message;
                 return -2;
             }
