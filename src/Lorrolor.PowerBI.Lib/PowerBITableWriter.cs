@@ -29,15 +29,15 @@ namespace Lorrolor.PowerBI.Lib
 
         private static string GetNextVersionedTableName(Model model, string baseName)
         {
-            int i = 2;
-            string version;
+            int version = 2;
+            string newName;
             do
             {
-                version = $"{baseName}_v{i++}";
+                newName = $"{baseName}_v{version++}";
             }
-            while (model.Tables.Contains(version));
+            while (model.Tables.Contains(newName));
 
-            return version;
+            return newName;
         }
 
         private static void CreateNewTable(Model model, SolverDataFrame df, string tableName)
@@ -90,7 +90,7 @@ namespace Lorrolor.PowerBI.Lib
                     if (idx >= 0)
                     {
                         string? dfColType = (df.colTypes is not null && df.colTypes.Count > idx) ? df.colTypes[idx] : null;
-                        sameOtherCols = AreCompatableTypes(col.DataType, dfColType);
+                        sameOtherCols = AreCompatibleTypes(col.DataType, dfColType);
 
                         if (!sameOtherCols)
                             break;
@@ -101,7 +101,7 @@ namespace Lorrolor.PowerBI.Lib
             return sameOtherCols;
         }
 
-        private static bool AreCompatableTypes(DataType dataType, string? dfColType)
+        private static bool AreCompatibleTypes(DataType dataType, string? dfColType)
         {
             // are these two types compatible?
             var dfColTypeLower = dfColType?.ToLower();
