@@ -20,15 +20,15 @@ namespace PowerBIDataLink
             // Detect UTF16LE BOM (FF FE)
             if (bytes.Length >= 2 && bytes[0] == 0xFF && bytes[1] == 0xFE)
             {
-                string raw32 = System.Text.Encoding.Unicode.GetString(bytes, 2, bytes.Length - 2).Trim();
+                string rawUtf16 = System.Text.Encoding.Unicode.GetString(bytes, 2, bytes.Length - 2).Trim();
 
-                if (ushort.TryParse(raw32, out ushort port32))
+                if (ushort.TryParse(rawUtf16, out ushort portUtf16))
                 {
-                    return port32;
+                    return portUtf16;
                 }
                 else
                 {
-                    throw new Exception("Invalid UTF‑16 port file (with BOM): '" + raw32 + "'");
+                    throw new Exception("Invalid UTF‑16 port file (with BOM): '" + rawUtf16 + "'");
                 }
             }
 
