@@ -274,12 +274,10 @@ public class LorrolorSolver
             }
             catch (System.Exception ex)
             {
-                var exception = ex.Message;
-
                 // Expand details for a wider surface from the API
                 var problemDetails = new ProblemDetails
                 {
-                    Detail = "Unexpected error solving model. " + exception,
+                    Detail = "Unexpected error solving model. " + ex.Message,
                     Instance = "/api/model/solve",
                     Status = 500,
                     Title = "Solve Model",

@@ -23,7 +23,7 @@ internal class Tracker : WorkflowTracker
 
     private void UpdateModelProgress(JToken progressInfo, Lib.LogLevel logLevel)
     {
-        if ((int)logLevel >= (int)this.LogLevel)
+        if (logLevel >= this.LogLevel)
         {
             progressReporter.Report(progressInfo);
         }
