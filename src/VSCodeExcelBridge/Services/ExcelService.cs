@@ -96,13 +96,12 @@ public ExcelDiagnostics GetDiagnostics()
         // ignore non essenziale
     }
 
-    var instanceCount = new HashSet<int>();
+    var instanceHwnds = new HashSet<int>();
     foreach (var app in ExcelRotHelper.GetRunningExcelInstances())
     {
         try
         {
-            var hwnd = app.Hwnd;
-            instanceCount.Add(hwnd);
+            instanceHwnds.Add(app.Hwnd);
         }
         catch
         {
@@ -129,7 +128,7 @@ public ExcelDiagnostics GetDiagnostics()
     return new ExcelDiagnostics
     {
         ExcelProcessCount = excelProcessCount,
-        AccessibleInstanceCount = instanceCount.Count,
+        AccessibleInstanceCount = instanceHwnds.Count,
         BridgeIsElevated = isElevated
     };
 }
