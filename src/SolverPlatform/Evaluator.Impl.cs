@@ -29,14 +29,14 @@ namespace SolverPlatform
 			m_pInvokeObject = null;
 			m_strInvokeMethod = null;
 			m_pInternalEvaluator = (InternalNetEvaluator*)Marshal.AllocHGlobal(sizeof(InternalNetEvaluator));
-			Module1.SetEvaluator(Module1.InitEvaluatorRoot((ay*)m_pInternalEvaluator), this);
+			Module1.SetEvaluator(Module1.InitEvaluatorRoot((GcRootEvaluator*)m_pInternalEvaluator), this);
 		}
 
 		internal unsafe void Destruct([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing && m_pInternalEvaluator != null)
 			{
-				Module1.FreeEvaluatorRoot((ay*)m_pInternalEvaluator);
+				Module1.FreeEvaluatorRoot((GcRootEvaluator*)m_pInternalEvaluator);
 				Marshal.FreeHGlobal((IntPtr)m_pInternalEvaluator);
 				m_pInternalEvaluator = null;
 			}

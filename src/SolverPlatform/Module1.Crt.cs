@@ -3,8 +3,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 
-// The C++/CLI runtime plumbing that Module1.cs names: the CRT's module state (<CrtImplementationDetails>, shown as `b`)
-// and the gcroot<> holders. A mixed-mode module's load-time initialisation is not run by .NET on Linux; nothing here
+// The C++/CLI runtime plumbing that Module1.cs names: the CRT's module state (<CrtImplementationDetails>, written
+// CrtImplementationDetails) and the gcroot<> holders. A mixed-mode module's load-time initialisation is not run by .NET on Linux; nothing here
 // is started by the runtime, it only keeps Module1 whole.
 internal partial class Module1
 {
@@ -12,31 +12,31 @@ internal partial class Module1
 
 	internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
-	internal static bool agu, aha, agx, ags;
-	internal static int agv;
-	internal static unsafe delegate*<void>* ahm, ahq;
-	internal static ulong ahp;
+	internal static bool s_initializedNative, s_initializedPerProcess, s_initializedNativeFromCCTOR, s_initializedAtExit;
+	internal static int s_allDomainsCount;
+	internal static unsafe delegate*<void>* __onexitbegin_m, __onexitend_m;
+	internal static ulong __exit_list_size;
 	private static object s_appDomainObject;
 
 	// Is the module's native part started (a native DLL attach seen), and is it a managed-only start.
-	internal static bool akn() { return __scrt_native_dllmain_reason != uint.MaxValue; }
-	internal static bool ako() { return __scrt_native_dllmain_reason == uint.MaxValue; }
-	internal static void akr() { ags = _initatexit_m() != 0; }
-	internal static unsafe void alf(b.LanguageSupport* c)
+	internal static bool IsInDllMain() { return __scrt_native_dllmain_reason != uint.MaxValue; }
+	internal static bool IsNotInDllMain() { return __scrt_native_dllmain_reason == uint.MaxValue; }
+	internal static void InitializeAtExit() { s_initializedAtExit = _initatexit_m() != 0; }
+	internal static unsafe void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* c)
 	{
 		InitializeDefaultAppDomain(c);
 		InitializeUninitializer(c);
 		s_initializedFlag = true;
 	}
-	internal static unsafe void ali() { UninitializeDefaultDomain(null); }
-	internal static void alu(object value) { s_appDomainObject = value; }
-	internal static object alv() { return s_appDomainObject; }
-	internal static void alw() { alu(null); }
+	internal static unsafe void UninitializeInDefaultDomain() { UninitializeDefaultDomain(null); }
+	internal static void SetAppDomainObject(object value) { s_appDomainObject = value; }
+	internal static object GetAppDomainObject() { return s_appDomainObject; }
+	internal static void ClearAppDomainObject() { SetAppDomainObject(null); }
 	internal static void _app_exit_callback() { }
 	internal static void _exit_callback() { }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
 	internal enum Progress { NotStarted, Started, Finished }
 
@@ -65,9 +65,9 @@ namespace b
 }
 
 // gcroot<> holders (a GCHandle in 8 bytes) and the placement-new tags of the gcroot instantiations.
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ay { private long _data; }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct be { private long _data; }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct bg { private long _data; }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct GcRootEvaluator { private long _data; }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct GcRootMsgCallback { private long _data; }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct GcRootString { private long _data; }
 namespace d { internal struct __clr_placement_new_t { } }
 namespace f { internal struct __clr_placement_new_t { } }
 namespace g { internal struct __clr_placement_new_t { } }

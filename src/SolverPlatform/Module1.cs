@@ -14,10 +14,10 @@ internal partial class Module1
 	internal static int s_domainUninitialized;
 
 	[FixedAddressValueType]
-	internal static b.Progress s_initProgressA;
+	internal static CrtImplementationDetails.Progress s_initProgressA;
 
 	[FixedAddressValueType]
-	internal static b.Progress s_initProgressB;
+	internal static CrtImplementationDetails.Progress s_initProgressB;
 
 	[FixedAddressValueType]
 	internal static int s_domainInitialized;
@@ -26,10 +26,10 @@ internal partial class Module1
 	internal static bool s_initializedFlag;
 
 	[FixedAddressValueType]
-	internal static b.Progress s_initProgressC;
+	internal static CrtImplementationDetails.Progress s_initProgressC;
 
 	[FixedAddressValueType]
-	internal static b.Progress s_initProgressD;
+	internal static CrtImplementationDetails.Progress s_initProgressD;
 
 	[FixedAddressValueType]
 	internal static int s_appDomainRefCount;
@@ -69,8 +69,7 @@ internal partial class Module1
 		void* ptr = ((nint)(*(long*)c)).ToPointer();
 		if (ptr != null)
 		{
-			void* intPtr = ((nint)(*(long*)c)).ToPointer();
-			FreeNative(intPtr);
+			FreeNative(ptr);
 		}
 	}
 
@@ -87,8 +86,7 @@ internal partial class Module1
 		void* ptr = ((nint)(*(long*)c)).ToPointer();
 		if (ptr != null)
 		{
-			void* intPtr = ((nint)(*(long*)c)).ToPointer();
-			FreeNative(intPtr);
+			FreeNative(ptr);
 		}
 	}
 
@@ -109,7 +107,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe Evaluator GetEvaluator(ay* c)
+	internal static unsafe Evaluator GetEvaluator(GcRootEvaluator* c)
 	{
 		IntPtr handlePtr = new IntPtr(*(long*)c);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -118,7 +116,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe ay* SetEvaluator(ay* c, Evaluator t)
+	internal static unsafe GcRootEvaluator* SetEvaluator(GcRootEvaluator* c, Evaluator t)
 	{
 		IntPtr handlePtr = new IntPtr(*(long*)c);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -128,7 +126,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeEvaluatorRoot(ay* c)
+	internal static unsafe void FreeEvaluatorRoot(GcRootEvaluator* c)
 	{
 		IntPtr handlePtr = new IntPtr(*(long*)c);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -138,7 +136,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe ay* InitEvaluatorRoot(ay* c)
+	internal static unsafe GcRootEvaluator* InitEvaluatorRoot(GcRootEvaluator* c)
 	{
 		IntPtr wrapped = (IntPtr)GCHandle.Alloc(null);
 		*(long*)c = (long)wrapped;
@@ -191,7 +189,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe SolverMsgCallback GetMsgCallback(be* c)
+	internal static unsafe SolverMsgCallback GetMsgCallback(GcRootMsgCallback* c)
 	{
 		IntPtr handlePtr = new IntPtr(*(long*)c);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -200,7 +198,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe be* SetMsgCallback(be* c, SolverMsgCallback t)
+	internal static unsafe GcRootMsgCallback* SetMsgCallback(GcRootMsgCallback* c, SolverMsgCallback t)
 	{
 		IntPtr handlePtr = new IntPtr(*(long*)c);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -210,7 +208,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe be* InitMsgCallbackRoot(be* c)
+	internal static unsafe GcRootMsgCallback* InitMsgCallbackRoot(GcRootMsgCallback* c)
 	{
 		IntPtr wrapped = (IntPtr)GCHandle.Alloc(null);
 		*(long*)c = (long)wrapped;
@@ -219,22 +217,22 @@ internal partial class Module1
 
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new b.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
 	{
-		throw new b.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	internal static void RegisterModuleUninitializer(EventHandler handler)
 	{
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -257,9 +255,9 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsInitialized()
+	internal static bool NeedsInitialization()
 	{
-		if ((akn() && !agu) || (ako() && !aha && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized))
+		if ((IsInDllMain() && !s_initializedNative) || (IsNotInDllMain() && !s_initializedPerProcess && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized))
 		{
 			return true;
 		}
@@ -269,7 +267,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool QueryStartupFlag()
 	{
-		return ags;
+		return s_initializedAtExit;
 	}
 
 	internal static void ResetDomainInitialized()
@@ -289,36 +287,36 @@ internal partial class Module1
 
 	internal static void ResetInitProgressC()
 	{
-		s_initProgressC = (b.Progress)0;
+		s_initProgressC = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetInitProgressA()
 	{
-		s_initProgressA = (b.Progress)0;
+		s_initProgressA = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetInitProgressD()
 	{
-		s_initProgressD = (b.Progress)0;
+		s_initProgressD = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	internal static void ResetInitProgressB()
 	{
-		s_initProgressB = (b.Progress)0;
+		s_initProgressB = CrtImplementationDetails.Progress.NotStarted;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* c)
+	internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* c)
 	{
-		SetErrorMessage((bg*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		akr();
+		SetErrorMessage((GcRootString*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		InitializeAtExit();
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void InitializeUninitializer(b.LanguageSupport* c)
+	internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* c)
 	{
-		SetErrorMessage((bg*)c, "The C++ module failed to load during registration for the unload events.\n");
+		SetErrorMessage((GcRootString*)c, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(new EventHandler(DomainUnload));
 	}
 
@@ -332,14 +330,14 @@ internal partial class Module1
 	internal static unsafe int UninitializeDefaultDomain(void* cookie)
 	{
 		_exit_callback();
-		agu = false;
-		if (agx)
+		s_initializedNative = false;
+		if (s_initializedNativeFromCCTOR)
 		{
 			_cexit();
 			__scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_uninitialized;
-			agx = false;
+			s_initializedNativeFromCCTOR = false;
 		}
-		aha = false;
+		s_initializedPerProcess = false;
 		return 0;
 	}
 
@@ -350,11 +348,11 @@ internal partial class Module1
 	{
 		if (s_domainInitialized != 0 && Interlocked.Exchange(ref s_domainUninitialized, 1) == 0)
 		{
-			bool lastReference = Interlocked.Decrement(ref agv) == 0;
+			bool lastReference = Interlocked.Decrement(ref s_allDomainsCount) == 0;
 			InvokeAppExitCallback();
 			if (lastReference)
 			{
-				ali();
+				UninitializeInDefaultDomain();
 			}
 		}
 	}
@@ -362,15 +360,15 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void Cleanup(b.LanguageSupport* c, Exception innerException)
+	internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* c, Exception innerException)
 	{
 		try
 		{
-			bool lastReference = Interlocked.Decrement(ref agv) == 0;
+			bool lastReference = Interlocked.Decrement(ref s_allDomainsCount) == 0;
 			InvokeAppExitCallback();
 			if (lastReference)
 			{
-				ali();
+				UninitializeInDefaultDomain();
 			}
 		}
 		catch (Exception nestedException)
@@ -384,38 +382,38 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static unsafe b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* c)
+	internal static unsafe CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* c)
 	{
-		InitErrorMessageRoot((bg*)c);
+		InitErrorMessageRoot((GcRootString*)c);
 		return c;
 	}
 
 	[SecurityCritical]
-	internal static unsafe void DestructLanguageSupport(b.LanguageSupport* c)
+	internal static unsafe void DestructLanguageSupport(CrtImplementationDetails.LanguageSupport* c)
 	{
-		FreeErrorMessageRoot((bg*)c);
+		FreeErrorMessageRoot((GcRootString*)c);
 	}
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void Initialize(b.LanguageSupport* c)
+	internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* c)
 	{
 		bool incremented = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetErrorMessage((bg*)c, "The C++ module failed to load.\n");
+			SetErrorMessage((GcRootString*)c, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 			}
 			finally
 			{
-				Interlocked.Increment(ref agv);
+				Interlocked.Increment(ref s_allDomainsCount);
 				incremented = true;
 			}
-			alf(c);
+			InitializeLanguageSupport(c);
 		}
 		catch (Exception ex)
 		{
@@ -423,7 +421,7 @@ internal partial class Module1
 			{
 				Cleanup(c, ex);
 			}
-			ThrowModuleLoadException(GetErrorMessage((bg*)c), ex);
+			ThrowModuleLoadException(GetErrorMessage((GcRootString*)c), ex);
 		}
 		catch
 		{
@@ -431,12 +429,12 @@ internal partial class Module1
 			{
 				Cleanup(c, null);
 			}
-			ThrowModuleLoadException(GetErrorMessage((bg*)c), null);
+			ThrowModuleLoadException(GetErrorMessage((GcRootString*)c), null);
 		}
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe string GetErrorMessage(bg* c)
+	internal static unsafe string GetErrorMessage(GcRootString* c)
 	{
 		IntPtr handlePtr = new IntPtr(*(long*)c);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -445,7 +443,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe bg* SetErrorMessage(bg* c, string t)
+	internal static unsafe GcRootString* SetErrorMessage(GcRootString* c, string t)
 	{
 		IntPtr handlePtr = new IntPtr(*(long*)c);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -455,7 +453,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeErrorMessageRoot(bg* c)
+	internal static unsafe void FreeErrorMessageRoot(GcRootString* c)
 	{
 		IntPtr handlePtr = new IntPtr(*(long*)c);
 		GCHandle handle = (GCHandle)handlePtr;
@@ -465,7 +463,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe bg* InitErrorMessageRoot(bg* c)
+	internal static unsafe GcRootString* InitErrorMessageRoot(GcRootString* c)
 	{
 		IntPtr wrapped = (IntPtr)GCHandle.Alloc(null);
 		*(long*)c = (long)wrapped;
@@ -479,7 +477,7 @@ internal partial class Module1
 		if (s_appDomainHandle != null)
 		{
 			IntPtr value = new IntPtr(s_appDomainHandle);
-			return (ValueType)(object)GCHandle.FromIntPtr(value);
+			return GCHandle.FromIntPtr(value);
 		}
 		return null;
 	}
@@ -489,7 +487,7 @@ internal partial class Module1
 	internal static unsafe void ResetAppDomainObject(object value)
 	{
 		s_appDomainHandle = null;
-		alu(value);
+		SetAppDomainObject(value);
 	}
 
 	[DebuggerStepThrough]
@@ -497,7 +495,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasAppDomainObject()
 	{
-		if (alv() != null)
+		if (GetAppDomainObject() != null)
 		{
 			return true;
 		}
@@ -523,7 +521,7 @@ internal partial class Module1
 		s_appDomainRefCount--;
 		if (s_appDomainRefCount == 0)
 		{
-			alw();
+			ClearAppDomainObject();
 		}
 	}
 
@@ -547,14 +545,13 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe int _initatexit_m()
 	{
-		bool expected = true;
 		int result = 0;
-		if (AcquireAppDomain() == expected)
+		if (AcquireAppDomain())
 		{
 			IntPtr wrapped = Marshal.AllocHGlobal(256);
-			ahm = (delegate*<void>*)EncodePointer(wrapped.ToPointer());
-			ahq = ahm;
-			ahp = 32uL;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(wrapped.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32uL;
 			result = 1;
 		}
 		return result;
@@ -564,8 +561,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe int _initatexit_app_domain()
 	{
-		bool expected = true;
-		if (AcquireAppDomain() == expected)
+		if (AcquireAppDomain())
 		{
 			IntPtr wrapped = Marshal.AllocHGlobal(256);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(wrapped.ToPointer());
@@ -578,7 +574,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]
