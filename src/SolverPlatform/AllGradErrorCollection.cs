@@ -38,7 +38,7 @@ namespace SolverPlatform
             get
             {
                 DoubleMatrix matrix;
-                matrix = this.m_pModel.get__AllGradError((Function_Type) FunctionType, (Variable_Type) Variable_Type.All);
+                matrix = this.m_pModel.get__AllGradError((Function_Type) FunctionType, Variable_Type.All);
                 GC.KeepAlive(this);
                 return matrix;
             }

@@ -48,13 +48,13 @@ namespace SolverPlatform
             get
             {
                 DoubleMatrix matrix;
-                matrix = this.m_pModel.get__AllGradValue((Function_Type) FuncType, (Variable_Type) Variable_Type.All);
+                matrix = this.m_pModel.get__AllGradValue((Function_Type) FuncType, Variable_Type.All);
                 GC.KeepAlive(this);
                 return matrix;
             }
             set
             {
-                this.m_pModel.set__AllGradValue((Function_Type) FuncType, (Variable_Type) Variable_Type.All, value);
+                this.m_pModel.set__AllGradValue((Function_Type) FuncType, Variable_Type.All, value);
                 GC.KeepAlive(this);
             }
         }
@@ -70,7 +70,7 @@ namespace SolverPlatform
             }
             set
             {
-                this.m_pModel.set__AllGradValue(FuncType, (Variable_Type)Variable_Type.All, value);
+                this.m_pModel.set__AllGradValue(FuncType, Variable_Type.All, value);
                 GC.KeepAlive(this);
             }
         }

@@ -16,13 +16,13 @@ namespace SolverPlatform
             get
             {
                 DoubleMatrix matrix;
-                matrix = this.m_pModel.get__FcnHessValue((Function_Type) FuncType, (int) Index, (Variable_Type) VarType);
+                matrix = this.m_pModel.get__FcnHessValue((Function_Type) FuncType, Index, (Variable_Type) VarType);
                 GC.KeepAlive(this);
                 return matrix;
             }
             set
             {
-                this.m_pModel.set__FcnHessValue((Function_Type) FuncType, (int) Index, (Variable_Type) VarType, value);
+                this.m_pModel.set__FcnHessValue((Function_Type) FuncType, Index, (Variable_Type) VarType, value);
                 GC.KeepAlive(this);
             }
         }
@@ -32,13 +32,13 @@ namespace SolverPlatform
             get
             {
                 DoubleMatrix matrix;
-                matrix = this.m_pModel.get__FcnHessValue(FuncType, (int) Index, VarType);
+                matrix = this.m_pModel.get__FcnHessValue(FuncType, Index, VarType);
                 GC.KeepAlive(this);
                 return matrix;
             }
             set
             {
-                this.m_pModel.set__FcnHessValue(FuncType, (int) Index, VarType, value);
+                this.m_pModel.set__FcnHessValue(FuncType, Index, VarType, value);
                 GC.KeepAlive(this);
             }
         }
@@ -48,13 +48,13 @@ namespace SolverPlatform
             get
             {
                 DoubleMatrix matrix;
-                matrix = this.m_pModel.get__FcnHessValue((Function_Type) FuncType, (int) Index, (Variable_Type) Variable_Type.All);
+                matrix = this.m_pModel.get__FcnHessValue((Function_Type) FuncType, Index, Variable_Type.All);
                 GC.KeepAlive(this);
                 return matrix;
             }
             set
             {
-                this.m_pModel.set__FcnHessValue((Function_Type) FuncType, (int) Index, (Variable_Type) Variable_Type.All, value);
+                this.m_pModel.set__FcnHessValue((Function_Type) FuncType, Index, Variable_Type.All, value);
                 GC.KeepAlive(this);
             }
         }
@@ -64,13 +64,13 @@ namespace SolverPlatform
             get
             {
                 DoubleMatrix matrix;
-                matrix = this.m_pModel.get__FcnHessValue(FuncType, (int) Index, Variable_Type.All);
+                matrix = this.m_pModel.get__FcnHessValue(FuncType, Index, Variable_Type.All);
                 GC.KeepAlive(this);
                 return matrix;
             }
             set
             {
-                this.m_pModel.set__FcnHessValue(FuncType, (int) Index, Variable_Type.All, value);
+                this.m_pModel.set__FcnHessValue(FuncType, Index, Variable_Type.All, value);
                 GC.KeepAlive(this);
             }
         }

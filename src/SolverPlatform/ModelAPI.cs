@@ -249,62 +249,62 @@ namespace SolverPlatform
 
         internal unsafe DoubleMatrix get__FcnQuadratic(int FunctionType, int Index)
         {
-            return get__FcnQuadratic((Function_Type)FunctionType, (int)Index, Variable_Type.All);
+            return get__FcnQuadratic((Function_Type)FunctionType, Index, Variable_Type.All);
         }
 
         internal unsafe DoubleMatrix get__FcnQuadratic(Function_Type FunctionType, int Index)
         {
-            return get__FcnQuadratic(FunctionType, (int)Index, Variable_Type.All);
+            return get__FcnQuadratic(FunctionType, Index, Variable_Type.All);
         }
 
         internal unsafe DoubleMatrix get__FcnQuadratic(int FunctionType, int Index, int VarType)
         {
-            return get__FcnQuadratic((Function_Type)FunctionType, (int)Index, (Variable_Type)VarType);
+            return get__FcnQuadratic((Function_Type)FunctionType, Index, (Variable_Type)VarType);
         }
 
         internal unsafe void set__FcnQuadratic(int FunctionType, int Index, DoubleMatrix value)
         {
-            set__FcnQuadratic((Function_Type)FunctionType, (int)Index, Variable_Type.All, value);
+            set__FcnQuadratic((Function_Type)FunctionType, Index, Variable_Type.All, value);
         }
 
         internal unsafe void set__FcnQuadratic(Function_Type FunctionType, int Index, DoubleMatrix value)
         {
-            set__FcnQuadratic(FunctionType, (int)Index, Variable_Type.All, value);
+            set__FcnQuadratic(FunctionType, Index, Variable_Type.All, value);
         }
 
         internal unsafe void set__FcnQuadratic(int FunctionType, int Index, int VarType, DoubleMatrix value)
         {
-            set__FcnQuadratic((Function_Type)FunctionType,(int)Index,(Variable_Type)VarType,value);
+            set__FcnQuadratic((Function_Type)FunctionType,Index,(Variable_Type)VarType,value);
         }
 
         internal unsafe DependMatrix get__FcnHessDepend(int FunctionType, int Index, int VarType)
         {
-            return get__FcnHessDepend((Function_Type)FunctionType, (int)Index, (Variable_Type)VarType);
+            return get__FcnHessDepend((Function_Type)FunctionType, Index, (Variable_Type)VarType);
         }
 
         internal unsafe DependMatrix get__FcnHessDepend(int FunctionType, int Index)
         {
-            return get__FcnHessDepend((Function_Type)FunctionType, (int)Index, Variable_Type.All);
+            return get__FcnHessDepend((Function_Type)FunctionType, Index, Variable_Type.All);
         }
 
         internal unsafe DependMatrix get__FcnHessDepend(Function_Type FunctionType, int Index)
         {
-            return get__FcnHessDepend(FunctionType, (int)Index, Variable_Type.All);
+            return get__FcnHessDepend(FunctionType, Index, Variable_Type.All);
         }
 
         internal unsafe void set__FcnHessDepend(int FunctionType, int Index, int VarType, DependMatrix value)
         {
-            set__FcnHessDepend((Function_Type)FunctionType, (int)Index, (Variable_Type)VarType,value);
+            set__FcnHessDepend((Function_Type)FunctionType, Index, (Variable_Type)VarType,value);
         }
 
         internal unsafe void set__FcnHessDepend(int FunctionType, int Index, DependMatrix value)
         {
-            set__FcnHessDepend((Function_Type)FunctionType, (int)Index, Variable_Type.All,value);
+            set__FcnHessDepend((Function_Type)FunctionType, Index, Variable_Type.All,value);
         }
 
         internal unsafe void set__FcnHessDepend(Function_Type FunctionType, int Index, DependMatrix value)
         {
-            set__FcnHessDepend(FunctionType, (int)Index, Variable_Type.All, value);
+            set__FcnHessDepend(FunctionType, Index, Variable_Type.All, value);
         }
 
         internal DoubleMatrix get__AllGradError(int FuncType, int VarType)
@@ -314,7 +314,7 @@ namespace SolverPlatform
 
         internal DoubleMatrix get__AllGradError(int FuncType)
         {
-            return get__AllGradError((Function_Type)FuncType, (Variable_Type)Variable_Type.All);
+            return get__AllGradError((Function_Type)FuncType, Variable_Type.All);
         }
 
         internal DoubleMatrix get__AllGradError(Function_Type FuncType)
@@ -329,7 +329,7 @@ namespace SolverPlatform
 
         internal DoubleMatrix get__AllGradValue(int FuncType)
         {
-            return get__AllGradValue((Function_Type)FuncType, (Variable_Type)Variable_Type.All);
+            return get__AllGradValue((Function_Type)FuncType, Variable_Type.All);
         }
 
         internal DoubleMatrix get__AllGradValue(Function_Type FuncType)
@@ -344,42 +344,42 @@ namespace SolverPlatform
 
         internal void set__AllGradValue(int FuncType, DoubleMatrix value)
         {
-            set__AllGradValue((Function_Type)FuncType, (Variable_Type)Variable_Type.All, value);
+            set__AllGradValue((Function_Type)FuncType, Variable_Type.All, value);
         }
 
         internal void set__AllGradValue(Function_Type FuncType, DoubleMatrix value)
         {
-            set__AllGradValue(FuncType, (Variable_Type)Variable_Type.All, value);
+            set__AllGradValue(FuncType, Variable_Type.All, value);
         }
 
         internal DoubleMatrix get__FcnHessValue(int FuncType, int Index, int VarType)
         {
-            return get__FcnHessValue((Function_Type)FuncType, (int)Index, (Variable_Type)VarType);
+            return get__FcnHessValue((Function_Type)FuncType, Index, (Variable_Type)VarType);
         }
 
         internal DoubleMatrix get__FcnHessValue(int FuncType, int Index)
         {
-            return get__FcnHessValue((Function_Type)FuncType, (int)Index, Variable_Type.All);
+            return get__FcnHessValue((Function_Type)FuncType, Index, Variable_Type.All);
         }
 
         internal DoubleMatrix get__FcnHessValue(Function_Type FuncType, int Index)
         {
-            return get__FcnHessValue(FuncType, (int)Index, Variable_Type.All);
+            return get__FcnHessValue(FuncType, Index, Variable_Type.All);
         }
 
         internal void set__FcnHessValue(int FuncType, int Index, int VarType, DoubleMatrix value)
         {
-            set__FcnHessValue((Function_Type)FuncType, (int)Index, (Variable_Type)VarType, value);
+            set__FcnHessValue((Function_Type)FuncType, Index, (Variable_Type)VarType, value);
         }
 
         internal void set__FcnHessValue(int FuncType, int Index, DoubleMatrix value)
         {
-            set__FcnHessValue((Function_Type)FuncType, (int)Index, (Variable_Type)Variable_Type.All, value);
+            set__FcnHessValue((Function_Type)FuncType, Index, Variable_Type.All, value);
         }
 
         internal void set__FcnHessValue(Function_Type FuncType, int Index, DoubleMatrix value)
         {
-            set__FcnHessValue(FuncType, (int)Index, (Variable_Type)Variable_Type.All, value);
+            set__FcnHessValue(FuncType, Index, Variable_Type.All, value);
         }
 
         protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
