@@ -898,19 +898,19 @@ namespace SolverPlatform
                     LP = SolverPlatform.File_Format.LP;
                     MPS = SolverPlatform.File_Format.MPS;
                     LPFML = SolverPlatform.File_Format.LPFML;
-                    OSIL = SolverPlatform.File_Format.LPFML;
+                    OSIL = SolverPlatform.File_Format.OSIL;
                     XLStd = SolverPlatform.File_Format.XLStd;
                     XLPSI = SolverPlatform.File_Format.XLPSI;
                     XLWB = SolverPlatform.File_Format.XLWB;
                     JSON = SolverPlatform.File_Format.JSON;
-                    JSON_Output = SolverPlatform.File_Format.JSON;
+                    JSON_Output = SolverPlatform.File_Format.JSON_Output;
                     JSON_Input = SolverPlatform.File_Format.JSON_Input;
                     Solver_Binary = SolverPlatform.File_Format.Solver_Binary;
                     JSON_Mem = SolverPlatform.File_Format.JSON_Mem;
                     JSON_Output_Mem = SolverPlatform.File_Format.JSON_Output_Mem;
                     JSON_Input_Mem = SolverPlatform.File_Format.JSON_Input_Mem;
                     JSON_ASCII = SolverPlatform.File_Format.JSON_ASCII;
-                    JSON_Output_ASCII = SolverPlatform.File_Format.JSON_ASCII;
+                    JSON_Output_ASCII = SolverPlatform.File_Format.JSON_Output_ASCII;
                     JSON_Input_ASCII = SolverPlatform.File_Format.JSON_Input_ASCII;
                     JSON_Interface_ASCII = SolverPlatform.File_Format.JSON_Interface_ASCII;
                     XLStd_Base64_W = SolverPlatform.File_Format.XLStd_Base64_W;
@@ -2259,7 +2259,7 @@ namespace SolverPlatform
                     Aray = SolverPlatform.Data.DFData_Type.Aray;
                     Ref = SolverPlatform.Data.DFData_Type.Ref;
                     ReadOnly = SolverPlatform.Data.DFData_Type.ReadOnly;
-                    Mask = SolverPlatform.Data.DFData_Type.Satelite;
+                    Mask = SolverPlatform.Data.DFData_Type.Mask;
 
                     AsInt32 = new _AsInt32();
                 }
