@@ -636,7 +636,7 @@ in
                 }
             
                 List<String> listPars = new List<String>();
-                List<Int32> listValues = new List<Int32>();
+                List<Int32> listColumns = new List<Int32>();
 
                 if (primarykeyindices == null)
                 {
@@ -654,7 +654,7 @@ in
                         String strPar = "Par" + (i + 1).ToString();
                         strCmd = strCmd + "@" + strPar;
                         listPars.Add(strPar);
-                        listValues.Add(i);
+                        listColumns.Add(i);
                     }
                     strCmd = strCmd + ")";
                 }
@@ -675,7 +675,7 @@ in
                             nCount++;
                             strCmd = strCmd + strPar;
                             listPars.Add(strPar);
-                            listValues.Add(i);
+                            listColumns.Add(i);
                             k++;
                         }
                     }
@@ -690,7 +690,7 @@ in
                         nCount++;
                         strCmd = strCmd + strPar;
                         listPars.Add(strPar);
-                        listValues.Add(primarykeyindices[i]);
+                        listColumns.Add(primarykeyindices[i]);
                     }
                 }
                 Int32 n = 0;
@@ -698,9 +698,9 @@ in
                 {
                     using (AdomdCommand command = m_adomdConnection.CreateCommand())
                     {
-                        for (Int32 k = 0; k < listValues.Count; k++)
+                        for (Int32 k = 0; k < listColumns.Count; k++)
                         {
-                            Object objVal = values[i, listValues[k]];
+                            Object objVal = values[i, listColumns[k]];
                             command.Parameters.Add(listPars[k], objVal ?? DBNull.Value);
                         }
                         command.CommandText = strCmd;
