@@ -359,7 +359,7 @@ namespace Lorrolor.VSCode.PowerBIBridge
             using var tomServer = new Server();
             var connectionString = $"Provider=MSOLAP;Data Source={server};Initial Catalog={database};";
             tomServer.Connect(connectionString);
-            var model = tomServer.Databases[0].Model;
+            var model = (tomServer.Databases.FindByName(database) ?? tomServer.Databases[0]).Model;
             PowerBI.WritePbiAnnotation(model, "LorrolorModelMetadata", annotations);
             PowerBI.WritePbiAnnotation(model, "LorrolorModelContent", modelContent);
             PowerBI.WritePbiAnnotation(model, "LorrolorModelName", modelName);
@@ -412,7 +412,7 @@ namespace Lorrolor.VSCode.PowerBIBridge
             using var tomServer = new Server();
             var connectionString = $"Provider=MSOLAP;Data Source={server};Initial Catalog={database};";
             tomServer.Connect(connectionString);
-            var model = tomServer.Databases[0].Model;
+            var model = (tomServer.Databases.FindByName(database) ?? tomServer.Databases[0]).Model;
             var annotation = PowerBI.ReadPbiAnnotation(model, "LorrolorModelMetadata");
             var modelContent = PowerBI.ReadPbiAnnotation(model, "LorrolorModelContent");
             var modelName = PowerBI.ReadPbiAnnotation(model, "LorrolorModelName");
@@ -433,7 +433,7 @@ namespace Lorrolor.VSCode.PowerBIBridge
             using var tomServer = new Server();
             var connectionString = $"Provider=MSOLAP;Data Source={server};Initial Catalog={database};";
             tomServer.Connect(connectionString);
-            var (success, tableName) = PowerBI.WriteDataFrameToPowerBI(tomServer, dataframe);
+            var (success, tableName) = PowerBI.WriteDataFrameToPowerBI(tomServer, database, dataframe);
 
             if (success)
             {

@@ -48,7 +48,7 @@ namespace Lorrolor.PowerBI.Lib
 
             foreach (JObject dataframe in dataframes)
             {
-                (bool success, string tableName) = WriteDataFrameToPowerBI(server, dataframe);
+                (bool success, string tableName) = WriteDataFrameToPowerBI(server, pbiDatabase, dataframe);
                 if (!success)
                 {
                     Console.Error.WriteLine($"Failed to write dataframe {tableName} to Power BI.");
@@ -60,13 +60,13 @@ namespace Lorrolor.PowerBI.Lib
             return true;
         }
 
-        public static (bool success, string tableName) WriteDataFrameToPowerBI(Server server, JObject dataframe)
+        public static (bool success, string tableName) WriteDataFrameToPowerBI(Server server, string database, JObject dataframe)
         {
             SolverDataFrame? solverData = dataframe.ToObject<SolverDataFrame>();
             if (solverData is not null)
             {
                 var jsonPath = dataframe["tableName"]?.ToString() ?? dataframe.Path;
-                string tableName = PowerBITableWriter.CreateOrReplaceTable(server, solverData, jsonPath);
+                string tableName = PowerBITableWriter.CreateOrReplaceTable(server, database, solverData, jsonPath);
                 return (true, tableName);
             }
             return (false, string.Empty);

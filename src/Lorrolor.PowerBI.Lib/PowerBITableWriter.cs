@@ -120,9 +120,9 @@ namespace Lorrolor.PowerBI.Lib
 
         #region Internal Methods
 
-        internal static string CreateOrReplaceTable(Server server, SolverDataFrame df, string jsonPath)
+        internal static string CreateOrReplaceTable(Server server, string database, SolverDataFrame df, string jsonPath)
         {
-            var model = server.Databases[0].Model;
+            var model = (server.Databases.FindByName(database) ?? server.Databases[0]).Model;
 
             if (string.IsNullOrWhiteSpace(jsonPath))
                 jsonPath = df.name; // fall back to table name

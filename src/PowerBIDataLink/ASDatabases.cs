@@ -510,7 +510,7 @@ in
 
             Int32 nRet = 0;
 
-            Model model = TomServer.Databases[0].Model;
+            Model model = (TomServer.Databases.FindByName(m_adomdConnection.Database) ?? TomServer.Databases[0]).Model;
 
             if (model.Tables.Contains(strTableName))
             {

@@ -56,6 +56,7 @@ namespace Microsoft.AnalysisServices.Tabular
         internal readonly List<Database> Items = new();
         public int Count => Items.Count;
         public Database this[int index] => Items[index];
+        public Database FindByName(string name) => Items.Find(d => d.Name == name);
     }
 
     public class Database
