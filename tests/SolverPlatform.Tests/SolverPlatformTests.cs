@@ -57,6 +57,7 @@ public class SolverPlatformTests
     {
         using var f = new PsiForecast("=PsiForecastLinear({1, 3, 5, 7}, 3)");
         Assert.Equal((0, Forecast_Type.Linear, 3), (f.ReturnCode, f.ForecastType, f.ResultSize));
+        Assert.NotEqual(Forecast_Type.ETS, f.ForecastType); // the two methods are told apart
         Assert.Equal(new[] { 9.0, 11.0, 13.0 }, f.Result.Cast<double>());
     }
 

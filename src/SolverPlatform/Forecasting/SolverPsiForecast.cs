@@ -17,7 +17,7 @@ namespace SolverPlatform.Forecasting {
     {
         None = 0,
         Linear = 1,
-        ETS = 1,
+        ETS = 2,
     };
     #endregion
 }
