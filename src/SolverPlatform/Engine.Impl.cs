@@ -88,6 +88,7 @@ namespace SolverPlatform.DAG
 				if (pObj == null)
 				{
 					m_phItems[(IntPtr)p] = pObj = new DAGObservationValue();
+					pObj.m_pIntDAGObservationValue = (IntPtr)p;
 				}
 				GC.KeepAlive(this);
 				return pObj;
@@ -258,6 +259,7 @@ namespace SolverPlatform
 				if (pObj == null)
 				{
 					m_phStatistics[(IntPtr)p] = pObj = new FunctionStatistic();
+					pObj.m_pIntFunctionStatistic = (IntPtr)p;
 				}
 				GC.KeepAlive(this);
 				return pObj;

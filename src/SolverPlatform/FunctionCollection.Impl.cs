@@ -36,6 +36,7 @@ namespace SolverPlatform
 				if (pObj == null)
 				{
 					m_phFunctions[(IntPtr)p] = pObj = new Function();
+					pObj.m_pIntFunction = (IntPtr)p;
 				}
 				GC.KeepAlive(this);
 				return pObj;

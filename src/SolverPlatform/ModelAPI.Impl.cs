@@ -207,12 +207,17 @@ namespace SolverPlatform
 			return pRet;
 		}
 
-		// Variables and functions by index or by name: one wrapper each, kept in the index/name tables.
-		internal Variable get__IndexVariable(int Index)
+		// Variables and functions by index or by name: one wrapper each, kept in the index/name tables; one by index
+		// wraps the native model's child under its key (the SDK here has no lookup by name).
+		internal unsafe Variable get__IndexVariable(int Index)
 		{
 			Variable pRet = (Variable)(m_pIndexNameVariable ??= new Hashtable())[Index];
 			if (pRet == null)
+			{
 				m_pIndexNameVariable[Index] = pRet = new Variable();
+				pRet.m_pIntVariable = (IntPtr)Module1.Object_Child(m_pModel, Key(14, Function_Type.All, Index, Variable_Type.All));
+			}
+			GC.KeepAlive(this);
 			return pRet;
 		}
 
@@ -224,11 +229,15 @@ namespace SolverPlatform
 			return pRet;
 		}
 
-		internal Function get__IndexFunction(int Index)
+		internal unsafe Function get__IndexFunction(int Index)
 		{
 			Function pRet = (Function)(m_pIndexNameFunction ??= new Hashtable())[Index];
 			if (pRet == null)
+			{
 				m_pIndexNameFunction[Index] = pRet = new Function();
+				pRet.m_pIntFunction = (IntPtr)Module1.Object_Child(m_pModel, Key(15, Function_Type.All, Index, Variable_Type.All));
+			}
+			GC.KeepAlive(this);
 			return pRet;
 		}
 

@@ -36,6 +36,7 @@ namespace SolverPlatform
 				if (pObj == null)
 				{
 					m_phSolvers[(IntPtr)p] = pObj = new Solver();
+					pObj.m_pIntSolver = (IntPtr)p;
 				}
 				GC.KeepAlive(this);
 				return pObj;

@@ -39,6 +39,8 @@ namespace SolverPlatform
 	/// <summary>A block of functions (constraints, objectives, uncertain functions) of a Problem.</summary>
 	public sealed class Function
 	{
+		internal IntPtr m_pIntFunction;
+
 		// Re-reads the value buffers after the native problem changed; a Function here holds none.
 		internal void InitBuffers() { }
 	}
@@ -46,18 +48,20 @@ namespace SolverPlatform
 	/// <summary>A block of variables (decision, uncertain, recourse) of a Problem.</summary>
 	public sealed class Variable
 	{
+		internal IntPtr m_pIntVariable;
+
 		internal void InitBuffers() { }
 	}
 
 	/// <summary>The solver that runs an engine on a Problem.</summary>
-	public sealed class Solver { }
+	public sealed class Solver { internal IntPtr m_pIntSolver; }
 
 	/// <summary>The read-only twin of BoolBuffer (ScanParams keeps one for its defined-parameter flags).</summary>
 	public sealed class BoolBufferRO { }
 
 	// Types that SolverConstants.Classes names by typeof and no file defines.
 	public sealed class DistributionEx { }
-	public sealed class FunctionStatistic { }
+	public sealed class FunctionStatistic { internal IntPtr m_pIntFunctionStatistic; }
 	public sealed class OptIIS { }
 	public sealed class Statistics { }
 }

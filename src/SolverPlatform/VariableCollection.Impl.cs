@@ -36,6 +36,7 @@ namespace SolverPlatform
 				if (pObj == null)
 				{
 					m_phVariables[(IntPtr)p] = pObj = new Variable();
+					pObj.m_pIntVariable = (IntPtr)p;
 				}
 				GC.KeepAlive(this);
 				return pObj;

@@ -9,5 +9,5 @@ namespace SolverPlatform.DAG
 	}
 
 	/// <summary>One value of a DAG observation (the item of DAGObservationValueCollection).</summary>
-	public sealed class DAGObservationValue { }
+	public sealed class DAGObservationValue { internal IntPtr m_pIntDAGObservationValue; }
 }
